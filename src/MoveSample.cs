@@ -1,0 +1,13 @@
+using System.Net.NetworkInformation;
+
+using UnityEngine;
+
+public class MoveSample : MonoBehaviour
+{
+	private void Start()
+	{
+		// Moves 2 units along x relative to start and back forever, starting after 0.1 seconds.
+		iTween.MoveBy(gameObject,iTween.Hash("x",2,"easeType","easeInOutExpo" ,"loopType","pingPong","delay",.1));
+	}
+	
+}
