@@ -46,7 +46,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void CakeTrayArived1()
 	{
-		iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 		{
 			"x",
 			-4.45f,
@@ -73,7 +73,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void CakeTrayArived()
 	{
-		iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 		{
 			"x",
 			-3.92f,
@@ -151,7 +151,7 @@ public class Level2 : MonoBehaviour
 			_Steps++;
 			if (_Steps == 1)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 				{
 					"x",
 					-2.57f,
@@ -172,7 +172,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_Steps == 2)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 				{
 					"x",
 					-1.06f,
@@ -191,7 +191,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_Steps == 3)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 				{
 					"x",
 					0.68f,
@@ -210,7 +210,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_Steps == 4)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 				{
 					"x",
 					2.11f,
@@ -231,7 +231,7 @@ public class Level2 : MonoBehaviour
 			// cake.
 			if (_Steps == 5)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 				{
 					"x",
 					4.28f,
@@ -259,7 +259,7 @@ public class Level2 : MonoBehaviour
 			_Steps--;
 			if (_Steps == 1)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 				{
 					"x",
 					-2.57f,
@@ -277,7 +277,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_Steps == 2)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 				{
 					"x",
 					-1.06f,
@@ -296,7 +296,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_Steps == 3)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 				{
 					"x",
 					0.68f,
@@ -315,7 +315,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_Steps == 4)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 				{
 					"x",
 					2.11f,
@@ -334,7 +334,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_Steps == 5)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 				{
 					"x",
 					4.28f,
@@ -364,7 +364,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 		GameObject.Find("ButtonDetector1").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("ButtonDetector2").GetComponent<tk2dButton>().enabled = true;
-		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -392,7 +392,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CubeShape"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CubeShape"), iTween.Hash(new object[12]
 			{
 				"x",
 				-2.57f,
@@ -413,7 +413,7 @@ public class Level2 : MonoBehaviour
 			// The sample's localScale serves as the selection state. A scale of 0 means chosen,
 			// and a scale of at least 1 means not chosen. Later checks compare localScale.x with
 			// 1.
-			iTween.ScaleTo(GameObject.Find("CubeShapeSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CubeShapeSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -437,7 +437,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CircleShape"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CircleShape"), iTween.Hash(new object[12]
 			{
 				"x",
 				-2.57f,
@@ -453,7 +453,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CircleShapeSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CircleShapeSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -482,7 +482,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void CubeAriveReturnCircle()
 	{
-		iTween.MoveTo(GameObject.Find("CubeShape"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CubeShape"), iTween.Hash(new object[12]
 		{
 			"x",
 			-2.59f,
@@ -497,7 +497,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CubeShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CubeShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -522,7 +522,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void CircleAriveReturnCube()
 	{
-		iTween.MoveTo(GameObject.Find("CircleShape"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CircleShape"), iTween.Hash(new object[12]
 		{
 			"x",
 			-2.59f,
@@ -537,7 +537,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CircleShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CircleShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -578,7 +578,7 @@ public class Level2 : MonoBehaviour
 			GameObject.Find("ButtonDetector4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			GameObject.Find("ButtonDetector3").GetComponent<tk2dButton>().enabled = true;
 			GameObject.Find("ButtonDetector4").GetComponent<tk2dButton>().enabled = true;
-			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
 			{
 				"x",
 				1f,
@@ -606,7 +606,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CircleStrawberryDo"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CircleStrawberryDo"), iTween.Hash(new object[12]
 			{
 				"x",
 				-1.06f,
@@ -622,7 +622,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("CircleStrawberryDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CircleStrawberryDoShapeSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CircleStrawberryDoShapeSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -642,7 +642,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CircleChoclateDo"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CircleChoclateDo"), iTween.Hash(new object[12]
 			{
 				"x",
 				-1.06f,
@@ -658,7 +658,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("CircleChoclateDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CircleChocolateDoShapeSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CircleChocolateDoShapeSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -683,7 +683,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void CircleChoclateAriveReturnStrawberry()
 	{
-		iTween.MoveTo(GameObject.Find("CircleChoclateDo"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CircleChoclateDo"), iTween.Hash(new object[12]
 		{
 			"x",
 			-1.03f,
@@ -698,7 +698,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CircleChocolateDoShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CircleChocolateDoShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -719,7 +719,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleStrawberryAriveReturnChocolate()
 	{
-		iTween.MoveTo(GameObject.Find("CircleStrawberryDo"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CircleStrawberryDo"), iTween.Hash(new object[12]
 		{
 			"x",
 			-1.03f,
@@ -734,7 +734,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CircleStrawberryDoShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CircleStrawberryDoShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -773,7 +773,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("ButtonDetector2").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -817,7 +817,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CircleStrawberrySplashRibbon"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CircleStrawberrySplashRibbon"), iTween.Hash(new object[12]
 			{
 				"x",
 				0.67f,
@@ -833,7 +833,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("CircleStrawberrySplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CircleStrawberrySplashSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CircleStrawberrySplashSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -853,7 +853,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CircleChoclateSplashRibbon"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CircleChoclateSplashRibbon"), iTween.Hash(new object[12]
 			{
 				"x",
 				0.64f,
@@ -869,7 +869,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("CircleChoclateSplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CircleChocolateSplashSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CircleChocolateSplashSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -891,7 +891,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleChoclateSplashAriveReturnStrawberry()
 	{
-		iTween.MoveTo(GameObject.Find("CircleChoclateSplashRibbon"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CircleChoclateSplashRibbon"), iTween.Hash(new object[12]
 		{
 			"x",
 			0.67f,
@@ -906,7 +906,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CircleChocolateSplashSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CircleChocolateSplashSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -927,7 +927,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleStrawberrySplashAriveReturnChocolate()
 	{
-		iTween.MoveTo(GameObject.Find("CircleStrawberrySplashRibbon"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CircleStrawberrySplashRibbon"), iTween.Hash(new object[12]
 		{
 			"x",
 			0.67f,
@@ -942,7 +942,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CircleStrawberrySplashSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CircleStrawberrySplashSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -979,7 +979,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("ButtonDetector3").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("ButtonDetector4").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("ButtonDetector3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -1021,7 +1021,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CircleStrawberryToping"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CircleStrawberryToping"), iTween.Hash(new object[12]
 			{
 				"x",
 				2.27f,
@@ -1037,7 +1037,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("CircleStrawberryToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CircleStrawberryTopingSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CircleStrawberryTopingSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -1057,7 +1057,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CircleChocolateToping"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CircleChocolateToping"), iTween.Hash(new object[12]
 			{
 				"x",
 				2.27f,
@@ -1073,7 +1073,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("CircleChocolateToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CircleChocolateTopingSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CircleChocolateTopingSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -1095,7 +1095,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleChoclateTopingAriveReturnStrawberry()
 	{
-		iTween.MoveTo(GameObject.Find("CircleChocolateToping"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CircleChocolateToping"), iTween.Hash(new object[12]
 		{
 			"x",
 			2.22f,
@@ -1110,7 +1110,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CircleChocolateTopingSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CircleChocolateTopingSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -1131,7 +1131,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleStrawberryTopingAriveReturnChocolate()
 	{
-		iTween.MoveTo(GameObject.Find("CircleStrawberryToping"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CircleStrawberryToping"), iTween.Hash(new object[12]
 		{
 			"x",
 			2.22f,
@@ -1146,7 +1146,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CircleStrawberryTopingSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CircleStrawberryTopingSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -1205,7 +1205,7 @@ public class Level2 : MonoBehaviour
 				if (GameObject.Find("CircleStrawberryTopingSample").transform.localScale.x >= 1f)
 				{
 					print("cake1 if");
-					iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[10]
+					iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[12]
 					{
 						"x",
 						4.15f,
@@ -1231,7 +1231,7 @@ public class Level2 : MonoBehaviour
 			}
 		}
 		print("Cake1 in else ");
-		iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 		{
 			"x",
 			3.99f,
@@ -1246,7 +1246,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CakeTray"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -1276,7 +1276,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void RobotBack()
 	{
-		iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[12]
 		{
 			"x",
 			2.71f,
@@ -1291,7 +1291,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CakeTray"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -1308,7 +1308,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CircleChocolateDoShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CircleChocolateDoShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -1325,7 +1325,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CircleChocolateSplashSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CircleChocolateSplashSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -1342,7 +1342,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CircleChocolateTopingSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CircleChocolateTopingSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -1371,7 +1371,7 @@ public class Level2 : MonoBehaviour
 	{
 		GameObject.Find("AprovalCover2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("AprovalCover1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-		iTween.ScaleTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CakeTray"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -1404,7 +1404,7 @@ public class Level2 : MonoBehaviour
 			_Steps++;
 			if (_Steps == 1)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 				{
 					"x",
 					-2.57f,
@@ -1422,7 +1422,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_Steps == 2)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 				{
 					"x",
 					-1.06f,
@@ -1441,7 +1441,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_Steps == 3)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 				{
 					"x",
 					0.68f,
@@ -1460,7 +1460,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_Steps == 4)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 				{
 					"x",
 					2.11f,
@@ -1479,7 +1479,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_Steps == 5)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 				{
 					"x",
 					4.28f,
@@ -1505,7 +1505,7 @@ public class Level2 : MonoBehaviour
 		_Steps--;
 		if (_Steps == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 			{
 				"x",
 				-2.57f,
@@ -1523,7 +1523,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (_Steps == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 			{
 				"x",
 				-1.06f,
@@ -1542,7 +1542,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (_Steps == 3)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 			{
 				"x",
 				0.68f,
@@ -1561,7 +1561,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (_Steps == 4)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 			{
 				"x",
 				2.11f,
@@ -1580,7 +1580,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (_Steps == 5)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
 			{
 				"x",
 				4.28f,
@@ -1611,7 +1611,7 @@ public class Level2 : MonoBehaviour
 			GameObject.Find("ButtonDetectorC4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			GameObject.Find("ButtonDetectorC3").GetComponent<tk2dButton>().enabled = true;
 			GameObject.Find("ButtonDetectorC4").GetComponent<tk2dButton>().enabled = true;
-			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
 			{
 				"x",
 				1f,
@@ -1635,7 +1635,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CubeStrawberryDo"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CubeStrawberryDo"), iTween.Hash(new object[12]
 			{
 				"x",
 				-1.06f,
@@ -1651,7 +1651,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("CubeStrawberryDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeStrawberryDoShapeSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CubeStrawberryDoShapeSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -1671,7 +1671,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CubeChoclateDo"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CubeChoclateDo"), iTween.Hash(new object[12]
 			{
 				"x",
 				-1.06f,
@@ -1687,7 +1687,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("CubeChoclateDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeChocolateDoShapeSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CubeChocolateDoShapeSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -1709,7 +1709,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleChoclateAriveReturnStrawberryC2()
 	{
-		iTween.MoveTo(GameObject.Find("CubeChoclateDo"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CubeChoclateDo"), iTween.Hash(new object[12]
 		{
 			"x",
 			-1.03f,
@@ -1724,7 +1724,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CubeChocolateDoShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CubeChocolateDoShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -1745,7 +1745,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleStrawberryAriveReturnChocolateC2()
 	{
-		iTween.MoveTo(GameObject.Find("CubeStrawberryDo"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CubeStrawberryDo"), iTween.Hash(new object[12]
 		{
 			"x",
 			-1.03f,
@@ -1760,7 +1760,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CubeStrawberryDoShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CubeStrawberryDoShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -1799,7 +1799,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("ButtonDetector2").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("CubeShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -1835,7 +1835,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CubeStrawberrySplashRibbon"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CubeStrawberrySplashRibbon"), iTween.Hash(new object[12]
 			{
 				"x",
 				0.67f,
@@ -1851,7 +1851,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("CubeStrawberrySplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeStrawberrySplashSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CubeStrawberrySplashSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -1871,7 +1871,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CubeChoclateSplashRibbon"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CubeChoclateSplashRibbon"), iTween.Hash(new object[12]
 			{
 				"x",
 				0.64f,
@@ -1887,7 +1887,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("CubeChoclateSplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeChocolateSplashSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CubeChocolateSplashSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -1909,7 +1909,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleChoclateSplashAriveReturnStrawberryC2()
 	{
-		iTween.MoveTo(GameObject.Find("CubeChoclateSplashRibbon"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CubeChoclateSplashRibbon"), iTween.Hash(new object[12]
 		{
 			"x",
 			0.67f,
@@ -1924,7 +1924,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CubeChocolateSplashSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CubeChocolateSplashSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -1945,7 +1945,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleStrawberrySplashAriveReturnChocolateC2()
 	{
-		iTween.MoveTo(GameObject.Find("CubeStrawberrySplashRibbon"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CubeStrawberrySplashRibbon"), iTween.Hash(new object[12]
 		{
 			"x",
 			0.67f,
@@ -1960,7 +1960,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CubeStrawberrySplashSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CubeStrawberrySplashSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -1994,7 +1994,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("ButtonDetectorC3").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("ButtonDetectorC4").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("ButtonDetectorC3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -2029,7 +2029,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CubeStrawberryToping"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CubeStrawberryToping"), iTween.Hash(new object[12]
 			{
 				"x",
 				2.27f,
@@ -2045,7 +2045,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("CubeStrawberryToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeStrawberryTopingSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CubeStrawberryTopingSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -2065,7 +2065,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CubeChocolateToping"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CubeChocolateToping"), iTween.Hash(new object[12]
 			{
 				"x",
 				2.27f,
@@ -2081,7 +2081,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("CubeChocolateToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeChocolateTopingSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CubeChocolateTopingSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -2103,7 +2103,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleChoclateTopingAriveReturnStrawberryC2()
 	{
-		iTween.MoveTo(GameObject.Find("CubeChocolateToping"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CubeChocolateToping"), iTween.Hash(new object[12]
 		{
 			"x",
 			2.22f,
@@ -2118,7 +2118,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CubeChocolateTopingSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CubeChocolateTopingSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -2139,7 +2139,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleStrawberryTopingAriveReturnChocolateC2()
 	{
-		iTween.MoveTo(GameObject.Find("CubeStrawberryToping"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CubeStrawberryToping"), iTween.Hash(new object[12]
 		{
 			"x",
 			2.22f,
@@ -2154,7 +2154,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CubeStrawberryTopingSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CubeStrawberryTopingSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -2206,7 +2206,7 @@ public class Level2 : MonoBehaviour
 	private void Cake2TrayArived1()
 	{
 		print("2nd cake tray ");
-		iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 		{
 			"x",
 			-4.45f,
@@ -2228,7 +2228,7 @@ public class Level2 : MonoBehaviour
 
 	private void Cake2TrayArived()
 	{
-		iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 		{
 			"x",
 			-3.92f,
@@ -2269,7 +2269,7 @@ public class Level2 : MonoBehaviour
 			_CakeSteps++;
 			if (_CakeSteps == 1)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 				{
 					"x",
 					-2.57f,
@@ -2288,7 +2288,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_CakeSteps == 2)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 				{
 					"x",
 					-1.06f,
@@ -2307,7 +2307,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_CakeSteps == 3)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 				{
 					"x",
 					0.68f,
@@ -2326,7 +2326,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_CakeSteps == 4)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 				{
 					"x",
 					2.11f,
@@ -2345,7 +2345,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_CakeSteps == 5)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 				{
 					"x",
 					4.28f,
@@ -2371,7 +2371,7 @@ public class Level2 : MonoBehaviour
 		_CakeSteps--;
 		if (_CakeSteps == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 			{
 				"x",
 				-2.57f,
@@ -2389,7 +2389,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (_CakeSteps == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 			{
 				"x",
 				-1.06f,
@@ -2408,7 +2408,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (_CakeSteps == 3)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 			{
 				"x",
 				0.68f,
@@ -2427,7 +2427,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (_CakeSteps == 4)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 			{
 				"x",
 				2.11f,
@@ -2446,7 +2446,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (_CakeSteps == 5)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 			{
 				"x",
 				4.28f,
@@ -2475,7 +2475,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 		GameObject.Find("C2ButtonDetector1").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dButton>().enabled = true;
-		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -2503,7 +2503,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("Cube2Shape"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("Cube2Shape"), iTween.Hash(new object[12]
 			{
 				"x",
 				-2.57f,
@@ -2519,7 +2519,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Cube2ShapeSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("Cube2ShapeSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -2541,7 +2541,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("Circle2Shape"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("Circle2Shape"), iTween.Hash(new object[12]
 			{
 				"x",
 				-2.57f,
@@ -2557,7 +2557,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Circle2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -2581,7 +2581,7 @@ public class Level2 : MonoBehaviour
 
 	private void Cake2CubeAriveReturnCircle()
 	{
-		iTween.MoveTo(GameObject.Find("Cube2Shape"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Cube2Shape"), iTween.Hash(new object[12]
 		{
 			"x",
 			-2.59f,
@@ -2596,7 +2596,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Cube2ShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -2617,7 +2617,7 @@ public class Level2 : MonoBehaviour
 
 	private void Cake2AriveReturnCube()
 	{
-		iTween.MoveTo(GameObject.Find("Circle2Shape"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Circle2Shape"), iTween.Hash(new object[12]
 		{
 			"x",
 			-2.59f,
@@ -2632,7 +2632,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -2672,7 +2672,7 @@ public class Level2 : MonoBehaviour
 			GameObject.Find("C2ButtonDetector4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			GameObject.Find("C2ButtonDetector3").GetComponent<tk2dButton>().enabled = true;
 			GameObject.Find("C2ButtonDetector4").GetComponent<tk2dButton>().enabled = true;
-			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
 			{
 				"x",
 				1f,
@@ -2696,7 +2696,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("Circle2StrawberryDo"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("Circle2StrawberryDo"), iTween.Hash(new object[12]
 			{
 				"x",
 				-1.06f,
@@ -2712,7 +2712,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Circle2StrawberryDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Circle2StrawberryDoShapeSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("Circle2StrawberryDoShapeSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -2732,7 +2732,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("Circle2ChoclateDo"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("Circle2ChoclateDo"), iTween.Hash(new object[12]
 			{
 				"x",
 				-1.06f,
@@ -2748,7 +2748,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Circle2ChoclateDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Circle2ChocolateDoShapeSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("Circle2ChocolateDoShapeSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -2770,7 +2770,7 @@ public class Level2 : MonoBehaviour
 
 	private void Cake2ChoclateAriveReturnStrawberry()
 	{
-		iTween.MoveTo(GameObject.Find("Circle2ChoclateDo"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Circle2ChoclateDo"), iTween.Hash(new object[12]
 		{
 			"x",
 			-1.03f,
@@ -2785,7 +2785,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ChocolateDoShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Circle2ChocolateDoShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -2806,7 +2806,7 @@ public class Level2 : MonoBehaviour
 
 	private void Cake2StrawberryAriveReturnChocolate()
 	{
-		iTween.MoveTo(GameObject.Find("Circle2StrawberryDo"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Circle2StrawberryDo"), iTween.Hash(new object[12]
 		{
 			"x",
 			-1.03f,
@@ -2821,7 +2821,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Circle2StrawberryDoShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Circle2StrawberryDoShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -2860,7 +2860,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("C2ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -2896,7 +2896,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("Circle2StrawberrySplashRibbon"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("Circle2StrawberrySplashRibbon"), iTween.Hash(new object[12]
 			{
 				"x",
 				0.67f,
@@ -2912,7 +2912,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Circle2StrawberrySplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Circle2StrawberrySplashSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("Circle2StrawberrySplashSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -2932,7 +2932,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("Circle2ChoclateSplashRibbon"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("Circle2ChoclateSplashRibbon"), iTween.Hash(new object[12]
 			{
 				"x",
 				0.64f,
@@ -2948,7 +2948,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Circle2ChoclateSplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Circle2ChocolateSplashSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("Circle2ChocolateSplashSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -2970,7 +2970,7 @@ public class Level2 : MonoBehaviour
 
 	private void Cake2ChoclateSplashAriveReturnStrawberry()
 	{
-		iTween.MoveTo(GameObject.Find("Circle2ChoclateSplashRibbon"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Circle2ChoclateSplashRibbon"), iTween.Hash(new object[12]
 		{
 			"x",
 			0.67f,
@@ -2985,7 +2985,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ChocolateSplashSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Circle2ChocolateSplashSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -3006,7 +3006,7 @@ public class Level2 : MonoBehaviour
 
 	private void Cake2StrawberrySplashAriveReturnChocolate()
 	{
-		iTween.MoveTo(GameObject.Find("Circle2StrawberrySplashRibbon"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Circle2StrawberrySplashRibbon"), iTween.Hash(new object[12]
 		{
 			"x",
 			0.67f,
@@ -3021,7 +3021,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Circle2StrawberrySplashSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Circle2StrawberrySplashSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -3055,7 +3055,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("C2ButtonDetector3").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("C2ButtonDetector4").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("C2ButtonDetector3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3090,7 +3090,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("Circle2StrawberryToping"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("Circle2StrawberryToping"), iTween.Hash(new object[12]
 			{
 				"x",
 				2.27f,
@@ -3106,7 +3106,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Circle2StrawberryToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Circle2StrawberryTopingSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("Circle2StrawberryTopingSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -3126,7 +3126,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("Circle2ChocolateToping"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("Circle2ChocolateToping"), iTween.Hash(new object[12]
 			{
 				"x",
 				2.27f,
@@ -3142,7 +3142,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Circle2ChocolateToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Circle2ChocolateTopingSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("Circle2ChocolateTopingSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -3164,7 +3164,7 @@ public class Level2 : MonoBehaviour
 
 	private void Cake2ChoclateTopingAriveReturnStrawberry()
 	{
-		iTween.MoveTo(GameObject.Find("Circle2ChocolateToping"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Circle2ChocolateToping"), iTween.Hash(new object[12]
 		{
 			"x",
 			2.22f,
@@ -3179,7 +3179,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ChocolateTopingSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Circle2ChocolateTopingSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -3200,7 +3200,7 @@ public class Level2 : MonoBehaviour
 
 	private void Cake2StrawberryTopingAriveReturnChocolate()
 	{
-		iTween.MoveTo(GameObject.Find("Circle2StrawberryToping"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Circle2StrawberryToping"), iTween.Hash(new object[12]
 		{
 			"x",
 			2.22f,
@@ -3215,7 +3215,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Circle2StrawberryTopingSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Circle2StrawberryTopingSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -3278,7 +3278,7 @@ public class Level2 : MonoBehaviour
 					{
 						print("cake2 if");
 						GameObject.Find("GiftCount2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-						iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[10]
+						iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[12]
 						{
 							"x",
 							4.15f,
@@ -3301,7 +3301,7 @@ public class Level2 : MonoBehaviour
 				}
 			}
 			print("Cake2 else ");
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 			{
 				"x",
 				3.99f,
@@ -3316,7 +3316,7 @@ public class Level2 : MonoBehaviour
 				"oncompletetarget",
 				base.gameObject
 			}));
-			iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -3346,7 +3346,7 @@ public class Level2 : MonoBehaviour
 					{
 						print("cake3 if");
 						GameObject.Find("GiftCount3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-						iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[10]
+						iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[12]
 						{
 							"x",
 							4.15f,
@@ -3368,7 +3368,7 @@ public class Level2 : MonoBehaviour
 				}
 			}
 			print("Cake3 else ");
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 			{
 				"x",
 				3.99f,
@@ -3383,7 +3383,7 @@ public class Level2 : MonoBehaviour
 				"oncompletetarget",
 				base.gameObject
 			}));
-			iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -3411,7 +3411,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void Cake2RobotBack()
 	{
-		iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[12]
 		{
 			"x",
 			2.71f,
@@ -3426,7 +3426,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3452,7 +3452,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void Cake3RobotBack()
 	{
-		iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[12]
 		{
 			"x",
 			2.71f,
@@ -3467,7 +3467,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3505,7 +3505,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void Cake2Restart()
 	{
-		iTween.ScaleTo(GameObject.Find("Circle2StrawberryDoShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Circle2StrawberryDoShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3522,7 +3522,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Circle2StrawberrySplashSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Circle2StrawberrySplashSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3539,7 +3539,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Circle2StrawberryTopingSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Circle2StrawberryTopingSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3556,7 +3556,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3573,7 +3573,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ChocolateDoShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Circle2ChocolateDoShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3590,7 +3590,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ChocolateSplashSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Circle2ChocolateSplashSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3607,7 +3607,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ChocolateTopingSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Circle2ChocolateTopingSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3624,7 +3624,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3641,7 +3641,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3658,7 +3658,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Cube2StrawberryTopingSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Cube2StrawberryTopingSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3675,7 +3675,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Cube2ShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3692,7 +3692,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ChocolateDoShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Cube2ChocolateDoShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3709,7 +3709,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ChocolateSplashSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Cube2ChocolateSplashSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3726,7 +3726,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ChocolateTopingSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Cube2ChocolateTopingSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -3746,7 +3746,7 @@ public class Level2 : MonoBehaviour
 		// The position is set directly, with no tween, so the tray jumps off-screen before it
 		// scales back up.
 		GameObject.Find("CakeTray2").transform.localPosition = new Vector2(-4.55f, 1.18f);
-		iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -3782,7 +3782,7 @@ public class Level2 : MonoBehaviour
 			_Square2Steps++;
 			if (_Square2Steps == 1)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 				{
 					"x",
 					-2.57f,
@@ -3800,7 +3800,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_Square2Steps == 2)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 				{
 					"x",
 					-1.06f,
@@ -3819,7 +3819,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_Square2Steps == 3)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 				{
 					"x",
 					0.68f,
@@ -3838,7 +3838,7 @@ public class Level2 : MonoBehaviour
 			}
 			if (_Square2Steps == 4)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 				{
 					"x",
 					2.11f,
@@ -3859,7 +3859,7 @@ public class Level2 : MonoBehaviour
 			// path.
 			if (_Square2Steps == 5)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 				{
 					"x",
 					4.28f,
@@ -3884,7 +3884,7 @@ public class Level2 : MonoBehaviour
 		_Square2Steps--;
 		if (_Square2Steps == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 			{
 				"x",
 				-2.57f,
@@ -3902,7 +3902,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (_Square2Steps == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 			{
 				"x",
 				-1.06f,
@@ -3921,7 +3921,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (_Square2Steps == 3)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 			{
 				"x",
 				0.68f,
@@ -3940,7 +3940,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (_Square2Steps == 4)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 			{
 				"x",
 				2.11f,
@@ -3959,7 +3959,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (_Square2Steps == 5)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
 			{
 				"x",
 				4.28f,
@@ -3990,7 +3990,7 @@ public class Level2 : MonoBehaviour
 			GameObject.Find("ButtonDetectorS4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			GameObject.Find("ButtonDetectorS3").GetComponent<tk2dButton>().enabled = true;
 			GameObject.Find("ButtonDetectorS4").GetComponent<tk2dButton>().enabled = true;
-			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
 			{
 				"x",
 				1f,
@@ -4018,7 +4018,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("Cube2StrawberryDo"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("Cube2StrawberryDo"), iTween.Hash(new object[12]
 			{
 				"x",
 				-1.06f,
@@ -4034,7 +4034,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Cube2StrawberryDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeStrawberryDoShapeSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CubeStrawberryDoShapeSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -4054,7 +4054,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("Cube2ChoclateDo"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("Cube2ChoclateDo"), iTween.Hash(new object[12]
 			{
 				"x",
 				-1.06f,
@@ -4070,7 +4070,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Cube2ChoclateDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Cube2ChocolateDoShapeSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("Cube2ChocolateDoShapeSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -4092,7 +4092,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleChoclateAriveReturnStrawberryS2()
 	{
-		iTween.MoveTo(GameObject.Find("Cube2ChoclateDo"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Cube2ChoclateDo"), iTween.Hash(new object[12]
 		{
 			"x",
 			-1.03f,
@@ -4107,7 +4107,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ChocolateDoShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Cube2ChocolateDoShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -4128,7 +4128,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleStrawberryAriveReturnChocolateS2()
 	{
-		iTween.MoveTo(GameObject.Find("Cube2StrawberryDo"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Cube2StrawberryDo"), iTween.Hash(new object[12]
 		{
 			"x",
 			-1.03f,
@@ -4143,7 +4143,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -4178,7 +4178,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("ButtonDetectorS2").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("ButtonDetectorS1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -4221,7 +4221,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("Cube2StrawberrySplashRibbon"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("Cube2StrawberrySplashRibbon"), iTween.Hash(new object[12]
 			{
 				"x",
 				0.67f,
@@ -4237,7 +4237,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Cube2StrawberrySplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeStrawberrySplashSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("CubeStrawberrySplashSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -4257,7 +4257,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("Cube2ChoclateSplashRibbon"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("Cube2ChoclateSplashRibbon"), iTween.Hash(new object[12]
 			{
 				"x",
 				0.64f,
@@ -4273,7 +4273,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Cube2ChoclateSplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Cube2ChocolateSplashSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("Cube2ChocolateSplashSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -4295,7 +4295,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleChoclateSplashAriveReturnStrawberryS2()
 	{
-		iTween.MoveTo(GameObject.Find("Cube2ChoclateSplashRibbon"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Cube2ChoclateSplashRibbon"), iTween.Hash(new object[12]
 		{
 			"x",
 			0.67f,
@@ -4310,7 +4310,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ChocolateSplashSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Cube2ChocolateSplashSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -4331,7 +4331,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleStrawberrySplashAriveReturnChocolateS2()
 	{
-		iTween.MoveTo(GameObject.Find("Cube2StrawberrySplashRibbon"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Cube2StrawberrySplashRibbon"), iTween.Hash(new object[12]
 		{
 			"x",
 			0.67f,
@@ -4346,7 +4346,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -4380,7 +4380,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("ButtonDetectorS3").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("ButtonDetectorS4").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("ButtonDetectorS3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
 		{
 			"x",
 			0f,
@@ -4418,7 +4418,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("Cube2StrawberryToping"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("Cube2StrawberryToping"), iTween.Hash(new object[12]
 			{
 				"x",
 				2.27f,
@@ -4434,7 +4434,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Cube2StrawberryToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Cube2StrawberryTopingSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("Cube2StrawberryTopingSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -4454,7 +4454,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("Cube2ChocolateToping"), iTween.Hash(new object[10]
+			iTween.MoveTo(GameObject.Find("Cube2ChocolateToping"), iTween.Hash(new object[12]
 			{
 				"x",
 				2.27f,
@@ -4470,7 +4470,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Cube2ChocolateToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Cube2ChocolateTopingSample"), iTween.Hash(new object[12]
+			iTween.ScaleTo(GameObject.Find("Cube2ChocolateTopingSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -4492,7 +4492,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleChoclateTopingAriveReturnStrawberryS2()
 	{
-		iTween.MoveTo(GameObject.Find("Cube2ChocolateToping"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Cube2ChocolateToping"), iTween.Hash(new object[12]
 		{
 			"x",
 			2.22f,
@@ -4507,7 +4507,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ChocolateTopingSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Cube2ChocolateTopingSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -4528,7 +4528,7 @@ public class Level2 : MonoBehaviour
 
 	private void CircleStrawberryTopingAriveReturnChocolateS2()
 	{
-		iTween.MoveTo(GameObject.Find("Cube2StrawberryToping"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("Cube2StrawberryToping"), iTween.Hash(new object[12]
 		{
 			"x",
 			2.22f,
@@ -4543,7 +4543,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		iTween.ScaleTo(GameObject.Find("Cube2StrawberryTopingSample"), iTween.Hash(new object[12]
+		iTween.ScaleTo(GameObject.Find("Cube2StrawberryTopingSample"), iTween.Hash(new object[14]
 		{
 			"x",
 			1f,
@@ -4595,7 +4595,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	public void endscene()
 	{
-		iTween.MoveTo(GameObject.Find("next"), iTween.Hash(new object[10]
+		iTween.MoveTo(GameObject.Find("next"), iTween.Hash(new object[12]
 		{
 			"x",
 			8.91f,

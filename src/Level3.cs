@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Advertisements;
 
 /// <summary>
 /// Drives the whole stage as a chain of iTween callbacks. Each "oncomplete" string is looked up by
