@@ -4,7 +4,7 @@ public class Logo : MonoBehaviour
 {
 	void Start ()
 	{
-		
+		StartLogo ();
 	}
     public void StartLogo()
     {
