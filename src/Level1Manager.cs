@@ -436,6 +436,8 @@ public class Level1Manager : MonoBehaviour {
 
 	public void GoToSellection()
 	{
+		Application.LoadLevel("LevelSelection");
+		AdsManager.Instance.Show_Unity_Skippable ();
 	}
 
 	private void DisMissCake()

@@ -591,6 +591,8 @@ public class Level2Manager : MonoBehaviour {
 
 	public void GoToSellection()
 	{
+		Application.LoadLevel("LevelSelection");
+		AdsManager.Instance.Show_Unity_Skippable();
 	}
 
 	/// <summary>

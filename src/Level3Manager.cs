@@ -564,7 +564,8 @@ public class Level3Manager : MonoBehaviour
     }
     public void GoToSellection()
     {
-        
+        Application.LoadLevel("LevelSelection");
+        AdsManager.Instance.Show_Unity_Skippable();
     }
     /// <summary>
     /// Blocks tray movement while a rejected cake is thrown away.

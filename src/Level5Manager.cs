@@ -57,7 +57,7 @@ public class Level5Manager : MonoBehaviour
 		for (int i = 1; i < 6 ; i++) 
 			GameObject.Find("CakeLine"+i).GetComponent<tk2dSprite>().color = new Color(1,1,1,1);
 
-		for (int i = 1; i < 5; i++) 
+		for (int i = 1; i < 6; i++) 
 			GameObject.Find("SampleCake"+i).GetComponent<tk2dSprite>().color = new Color(1,1,1,0);
 
 		// _LevelNumber is 1 here, so the first sample cake is the one shown.
@@ -856,7 +856,7 @@ public class Level5Manager : MonoBehaviour
 			print("Cake Rejected : ");
 			ActivePerformancePopUp(2);
 			//Call Sound
-			GameObject.Find("sound1").GetComponent<AudioSource>().Play();
+			GameObject.Find("sound3").GetComponent<AudioSource>().Play();
 		}
 	}
 
@@ -1077,7 +1077,7 @@ public class Level5Manager : MonoBehaviour
 		// Clears all choices so CheckDropingState and the recipe check start from 0 for the new
 		// cake.
 		ResetAllVariable();
-		for (int i = 1; i < 5; i++) 
+		for (int i = 1; i < 6; i++) 
 			GameObject.Find("SampleCake"+i).GetComponent<tk2dSprite>().color = new Color(1,1,1,0);
 
 		print("Level Number is : "+_LevelNumber);
