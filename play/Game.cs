@@ -24,7 +24,7 @@ public static class Game
 	{
 		string[] word = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (word.Length == 0) return;
-		object number = word.Length > 3 ? int.Parse(word[3]) : null;
+		object number = word.Length == 4 && word[0] != "drag" ? int.Parse(word[3]) : null;
 		switch (word[0] + "/" + word.Length)
 		{
 			case "scene/2": case "scene/3":

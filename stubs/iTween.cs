@@ -83,7 +83,6 @@ public class iTween
 		{
 			clock = delay;
 			if (looping == LoopType.pingPong) (from, to) = (to, from);
-			else Value = from;
 		}
 		string callback = args["oncomplete"] as string;
 		if (!string.IsNullOrEmpty(callback)) ((args["oncompletetarget"] as GameObject) ?? target).SendMessage(callback);
