@@ -1070,11 +1070,10 @@ public class Level1 : MonoBehaviour
 			}
 			
 			
-			// At 4 going back, this sends TopingMachineBtnActive, the cake-1 topping method, which
-			// reads cake 1's splash samples and enables ButtonDetector7/8.
+			// At 4 going back, the topping buttons of cake 2 are offered again on arrival.
 			if(_CakeSteps == 4)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"),iTween.Hash("x",2.11f,"y",-0.48f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete","TopingMachineBtnActive","oncompletetarget",this.gameObject));
+				iTween.MoveTo(GameObject.Find("CakeTray2"),iTween.Hash("x",2.11f,"y",-0.48f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete","Cake2TopingMachineBtnActive","oncompletetarget",this.gameObject));
 				Cake2SplashMachineAndBtnDisactive();
 			}
 			
@@ -1470,8 +1469,7 @@ public class Level1 : MonoBehaviour
 
 	/// <summary>
 	/// Cube path of cake 2, counted in _Square2Steps. Unlike the other handlers, the sound plays
-	/// only on forward presses. The detector methods it calls at steps 2 to 4 are the cake-1 "C2"
-	/// ones (ButtonDetector1/2 and C3 to C8), while its arrival methods enable the "S" detectors.
+	/// only on forward presses. Its leaving and arrival methods are the "S2" ones.
 	/// </summary>
 	void OnRightBtnPressedS2 (int num) 
 	{
@@ -1490,21 +1488,21 @@ public class Level1 : MonoBehaviour
 			if(_Square2Steps == 2)
 			{
 				iTween.MoveTo(GameObject.Find("CakeTray2"),iTween.Hash("x",-1.06f,"y",-0.48f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete","CreamShapeBtnActiveS2","oncompletetarget",this.gameObject));
-				ShapeMachineAndBtnDisactiveC2();
+				ShapeMachineAndBtnDisactiveS2();
 			}
 			
 			
 			if(_Square2Steps == 3)
 			{
 					iTween.MoveTo(GameObject.Find("CakeTray2"),iTween.Hash("x",0.68f,"y",-0.48f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete","SplashMachineBtnActiveS2","oncompletetarget",this.gameObject));
-				DoMachineAndBtnDisactiveC2();
+				DoMachineAndBtnDisactiveS2();
 			}
 			
 			
 			if(_Square2Steps == 4)
 			{
 				iTween.MoveTo(GameObject.Find("CakeTray2"),iTween.Hash("x",2.11f,"y",-0.48f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete","TopingMachineBtnActiveS2","oncompletetarget",this.gameObject));
-				SplashMachineAndBtnDisactiveC2();
+				SplashMachineAndBtnDisactiveS2();
 			}
 			
 			
@@ -1512,7 +1510,7 @@ public class Level1 : MonoBehaviour
 			if(_Square2Steps == 5)
 			{
 				iTween.MoveTo(GameObject.Find("CakeTray2"),iTween.Hash("x",4.28f,"y",-0.53f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete","Cake2RobotHandle","oncompletetarget",this.gameObject));
-				TopingMachineAndBtnDisactiveC2();
+				TopingMachineAndBtnDisactiveS2();
 			}
 		}
 		
@@ -1529,29 +1527,29 @@ public class Level1 : MonoBehaviour
 			if(_Square2Steps == 2)
 			{
 				iTween.MoveTo(GameObject.Find("CakeTray2"),iTween.Hash("x",-1.06f,"y",-0.48f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete"," ","oncompletetarget",this.gameObject));
-				SplashMachineAndBtnDisactiveC2();
+				SplashMachineAndBtnDisactiveS2();
 			}
 			
 			
 			if(_Square2Steps == 3)
 			{
 				iTween.MoveTo(GameObject.Find("CakeTray2"),iTween.Hash("x",0.68f,"y",-0.48f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete"," ","oncompletetarget",this.gameObject));
-				TopingMachineAndBtnDisactiveC2();
+				TopingMachineAndBtnDisactiveS2();
 			}
 			
 			
 			if(_Square2Steps == 4)
 			{
 				iTween.MoveTo(GameObject.Find("CakeTray2"),iTween.Hash("x",2.11f,"y",-0.48f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete","TopingMachineBtnActiveS2","oncompletetarget",this.gameObject));
-				SplashMachineAndBtnDisactiveC2();
+				SplashMachineAndBtnDisactiveS2();
 			}
 			
 			
-			// At 5 going back, this calls the cake-1 check RobotHandleC1.
+			// At 5 going back, the tray is judged by Cake2RobotHandle, as on the forward step.
 			if(_Square2Steps == 5)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"),iTween.Hash("x",4.28f,"y",-0.53f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete","RobotHandleC1","oncompletetarget",this.gameObject));
-				TopingMachineAndBtnDisactiveC2();
+				iTween.MoveTo(GameObject.Find("CakeTray2"),iTween.Hash("x",4.28f,"y",-0.53f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete","Cake2RobotHandle","oncompletetarget",this.gameObject));
+				TopingMachineAndBtnDisactiveS2();
 			}
 		}
 	}
@@ -1629,8 +1627,8 @@ public class Level1 : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Turns off the cake-1 shape detectors and hides Cube2Shape twice. Within this class it has no
-	/// callers.
+	/// Turns off the cake-1 shape detectors and hides Cube2Shape twice. OnRightBtnPressedS2 calls it
+	/// when the tray leaves the shape machine.
 	/// </summary>
 	void ShapeMachineAndBtnDisactiveS2()
 	{

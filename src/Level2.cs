@@ -2438,7 +2438,7 @@ public class Level2 : MonoBehaviour
 				"easetype",
 				iTween.EaseType.linear,
 				"oncomplete",
-				"TopingMachineBtnActive",
+				"Cake2TopingMachineBtnActive",
 				"oncompletetarget",
 				base.gameObject
 			}));
@@ -3970,7 +3970,7 @@ public class Level2 : MonoBehaviour
 				"easetype",
 				iTween.EaseType.linear,
 				"oncomplete",
-				"RobotHandleC1",
+				"Cake2RobotHandle",
 				"oncompletetarget",
 				base.gameObject
 			}));

@@ -860,7 +860,7 @@ public class Level3 : MonoBehaviour
             }
             if (_CakeSteps == 4)
             {
-                iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash("x", 2.11f, "y", -0.48f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "TopingMachineBtnActive", "oncompletetarget", this.gameObject));
+                iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash("x", 2.11f, "y", -0.48f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "Cake2TopingMachineBtnActive", "oncompletetarget", this.gameObject));
                 Cake2SplashMachineAndBtnDisactive();
             }
             if (_CakeSteps == 5)
@@ -1314,7 +1314,7 @@ public class Level3 : MonoBehaviour
             }
             if (_Square2Steps == 5)
             {
-                iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash("x", 4.28f, "y", -0.53f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "RobotHandleC1", "oncompletetarget", this.gameObject));
+                iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash("x", 4.28f, "y", -0.53f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "Cake2RobotHandle", "oncompletetarget", this.gameObject));
                 TopingMachineAndBtnDisactiveS2();
             }
         }

@@ -85,7 +85,7 @@ public class iTween
 			if (looping == LoopType.pingPong) (from, to) = (to, from);
 		}
 		string callback = args["oncomplete"] as string;
-		if (!string.IsNullOrEmpty(callback)) ((args["oncompletetarget"] as GameObject) ?? target).SendMessage(callback);
+		if (!string.IsNullOrWhiteSpace(callback)) ((args["oncompletetarget"] as GameObject) ?? target).SendMessage(callback);
 	}
 
 	/// <summary>Stops a tween of the same kind already running on the object, then fixes the path from where it stands.</summary>
