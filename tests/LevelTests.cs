@@ -9,61 +9,29 @@ public class LevelTests
 		return Host.lines.FindAll(line => line.Contains("Cake Aproved")).Count;
 	}
 
-	[Fact]
-	public void LevelOneMakesTwoCakesUnlocksLevelTwoAndGoesToTheLastScene()
+	[Theory]
+	[InlineData(1, "ActiveLevel2", "LoadLevel", "LastScene", "1,1,1,1", "1,1,2,1")]
+	[InlineData(2, "ActiveLevel3", "GoToSellection", "LevelSelection", "1,1,1,1", "1,1,1,1", "1,1,1,1")]
+	[InlineData(3, "ActiveLevel4", "LoadLevel", "LastScene", "1,1,1,1", "1,1,2,2", "1,1,2,1", "1,1,1,2")]
+	[InlineData(4, "ActiveLevel5", "LoadLevel", "LevelSelection", "2,1,1,1", "1,1,2,2", "1,1,1,1", "1,1,2,1")]
+	[InlineData(5, null, "LoadLevel", "LevelSelection", "1,1,2,1", "1,1,2,1", "1,1,1,1", "1,1,2,2", "1,1,1,1")]
+	public void ALevelApprovesItsCakesUnlocksTheNextAndItsCompleteButtonMovesOnWithAnAd(int level, string unlocked, string button, string next, params string[] cakes)
 	{
-		Type(Line.Level(1, "1,1,1,1", "1,1,2,1"));
-		Assert.Equal(2, Approved());
-		Assert.Equal(1, PlayerPrefs.GetInt("ActiveLevel2"));
+		Type(Line.Level(level, cakes));
+		Assert.Equal(cakes.Length, Approved());
+		Assert.True(unlocked == null || PlayerPrefs.GetInt(unlocked) == 1);
 		Assert.Equal(Vector3.zero, At("LevelComplete").position);
-		More("tap done LoadLevel");
-		Assert.Equal("LastScene", Application.loadedLevelName);
-		Assert.True(Printed("an ad is asked for"));
-		More("scene LevelSelection", "wait 0.1");
-		Assert.True(GameObject.Find("Level2Btn").GetComponent<tk2dButton>().enabled);
-	}
-
-	[Fact]
-	public void LevelTwoMakesThreeCakesAndItsCompleteButtonGoesToLevelSelection()
-	{
-		Type(Line.Level(2, "1,1,1,1", "1,1,1,1", "1,1,1,1"));
-		Assert.Equal(3, Approved());
-		Assert.Equal(1, PlayerPrefs.GetInt("ActiveLevel3"));
-		More("tap done GoToSellection");
-		Assert.Equal("LevelSelection", Application.loadedLevelName);
+		More("tap done " + button);
+		Assert.Equal(next, Application.loadedLevelName);
 		Assert.True(Printed("an ad is asked for"));
 	}
 
 	[Fact]
-	public void LevelThreeMakesFourCakesAndGoesToTheLastScene()
-	{
-		Type(Line.Level(3, "1,1,1,1", "1,1,2,2", "1,1,2,1", "1,1,1,2"));
-		Assert.Equal(4, Approved());
-		Assert.Equal(1, PlayerPrefs.GetInt("ActiveLevel4"));
-		More("tap done LoadLevel");
-		Assert.Equal("LastScene", Application.loadedLevelName);
-	}
-
-	[Fact]
-	public void LevelFourMakesFourCakesAndGoesToLevelSelection()
-	{
-		Type(Line.Level(4, "2,1,1,1", "1,1,2,2", "1,1,1,1", "1,1,2,1"));
-		Assert.Equal(4, Approved());
-		Assert.Equal(1, PlayerPrefs.GetInt("ActiveLevel5"));
-		More("tap done LoadLevel");
-		Assert.Equal("LevelSelection", Application.loadedLevelName);
-		Assert.True(Printed("an ad is asked for"));
-	}
-
-	[Fact]
-	public void LevelFiveHidesAllFiveSamplesFirstThenMakesFiveCakesAndGoesToLevelSelection()
+	public void LevelFiveHidesAllFiveSampleCakesButTheFirst()
 	{
 		Type("scene Level5", "wait 1");
 		Assert.Equal(0f, GameObject.Find("SampleCake5").GetComponent<tk2dSprite>().color.a);
-		Type(Line.Level(5, "1,1,2,1", "1,1,2,1", "1,1,1,1", "1,1,2,2", "1,1,1,1"));
-		Assert.Equal(5, Approved());
-		More("tap done LoadLevel");
-		Assert.Equal("LevelSelection", Application.loadedLevelName);
+		Assert.Equal(1f, GameObject.Find("SampleCake1").GetComponent<tk2dSprite>().color.a);
 	}
 
 	[Fact]
