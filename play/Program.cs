@@ -11,7 +11,7 @@ for (string line; !Host.quit && (line = Console.ReadLine()) != null;)
 	{
 		Game.Run(line);
 	}
-	catch (Exception e) when (e is FormatException || e is ArgumentException)
+	catch (Exception e)
 	{
 		Host.Print("that command is not understood: " + e.Message);
 	}

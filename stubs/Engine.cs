@@ -14,6 +14,7 @@ namespace UnityEngine
 
 		public static T Instantiate<T>(T original) where T : Object
 		{
+			if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
 			return (T)(Object)((original as GameObject) ?? ((Component)(Object)original).gameObject).Clone();
 		}
 

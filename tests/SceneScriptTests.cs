@@ -138,4 +138,13 @@ public class SceneScriptTests
 		Assert.Equal(new Vector3(2f, 1f, 0f), At("truck").position);
 		Assert.NotNull(GameObject.Find("next").GetComponent<LeftArrowEffect>());
 	}
+
+	[Fact]
+	public void AScriptsExceptionAndAMessageWithNoReceiverArePrintedAndTheGameGoesOn()
+	{
+		Type("scene LastScene", "add manager Level1Manager", "send Truck Drive", "wait 10");
+		Assert.True(Printed("SendMessage Drive has no receiver on Truck"));
+		Assert.True(Printed("exception in Level1Manager.ActiveTray: ArgumentException: The Object you want to instantiate is null."));
+		Assert.Equal(new Vector3(-1f, -0.5f, 0f), At("home").position);
+	}
 }
