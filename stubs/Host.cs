@@ -239,8 +239,8 @@ namespace UnityEngine
 				o.destroyed = true;
 				if (o is GameObject) objects.Remove(go);
 				else go.components.Remove((Component)o);
-				behaviours.RemoveAll(m => m.destroyed);
 			}
+			behaviours.RemoveAll(m => m.destroyed);
 		}
 	}
 }
