@@ -24,7 +24,6 @@ public static class Game
 	{
 		string[] word = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (word.Length == 0) return;
-		object number = word.Length == 4 && word[0] != "drag" ? int.Parse(word[3]) : null;
 		switch (word[0] + "/" + word.Length)
 		{
 			case "scene/2": case "scene/3":
@@ -35,12 +34,12 @@ public static class Game
 				Host.Run(double.Parse(word[1], CultureInfo.InvariantCulture));
 				break;
 			case "tap/3": case "tap/4":
-				if (GameObject.Find(word[1]).GetComponent<tk2dButton>().enabled) Host.Broadcast(word[2], number);
+				if (GameObject.Find(word[1]).GetComponent<tk2dButton>().enabled) Host.Broadcast(word[2], Number(word));
 				else Host.Print(word[1] + " is disabled: the tap does nothing");
 				Host.Frame();
 				break;
 			case "send/3": case "send/4":
-				GameObject.Find(word[1]).SendMessage(word[2], number);
+				GameObject.Find(word[1]).SendMessage(word[2], Number(word));
 				Host.Frame();
 				break;
 			case "key/2":
@@ -62,15 +61,18 @@ public static class Game
 				Host.Print(word[1] + ": position " + t.position + ", scale " + t.localScale + ", rotation " + t.eulerAngles
 					+ ", colour " + t.GetComponent<tk2dSprite>().color + ", button " + (t.GetComponent<tk2dButton>().enabled ? "enabled" : "disabled"));
 				break;
-			case "gui/1":
-				Host.Gui(null);
-				break;
 			default:
-				if (word[0] == "gui") Host.Gui(line.Substring(4).Trim());
+				if (word[0] == "gui") Host.Gui(word.Length == 1 ? null : line.Substring(line.IndexOf("gui") + 3).Trim());
 				else Host.Print("commands: scene NAME [SCRIPT], wait SECONDS, tap BUTTON MESSAGE [NUMBER], send OBJECT MESSAGE [NUMBER], "
 					+ "key KEY, drag OBJECT X Y, add OBJECT SCRIPT [FIELD VALUE], show OBJECT, gui [TEXT]");
 				break;
 		}
+	}
+
+	/// <summary>The NUMBER that a tap or send may carry.</summary>
+	static object Number(string[] word)
+	{
+		return word.Length == 4 ? int.Parse(word[3]) : null;
 	}
 
 	static Type Script(string name)

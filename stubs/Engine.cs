@@ -142,7 +142,7 @@ namespace UnityEngine
 	{
 		public void Invoke(string methodName, float time)
 		{
-			Host.Schedule(this, time, () => Host.Call(this, methodName, null, false));
+			Host.Schedule(this, time, () => Host.Call(this, methodName, null));
 		}
 
 		public Coroutine StartCoroutine(IEnumerator routine)

@@ -61,7 +61,7 @@ namespace UnityEngine
 			build();
 			List<MonoBehaviour> woken = waking;
 			waking = null;
-			foreach (MonoBehaviour m in woken) Call(m, "Awake", null, false, false);
+			foreach (MonoBehaviour m in woken) Call(m, "Awake", null, false);
 			Sweep();
 		}
 
@@ -78,10 +78,10 @@ namespace UnityEngine
 				if (Live(m) && !m.started)
 				{
 					m.started = true;
-					Call(m, "Start", null, false, false);
+					Call(m, "Start", null, false);
 				}
 			foreach (MonoBehaviour m in behaviours.ToList())
-				if (Live(m) && m.started) Call(m, "Update", null, false, false);
+				if (Live(m) && m.started) Call(m, "Update", null, false);
 			foreach (var t in timers.ToList())
 				if (t.frame < frame && time >= t.due - 1e-9)
 				{
@@ -130,7 +130,7 @@ namespace UnityEngine
 		{
 			guiClick = click;
 			foreach (MonoBehaviour m in behaviours.ToList())
-				if (Live(m)) Call(m, "OnGUI", null, false, false);
+				if (Live(m)) Call(m, "OnGUI", null, false);
 			guiClick = null;
 		}
 
@@ -154,7 +154,7 @@ namespace UnityEngine
 		{
 			behaviours.Add(m);
 			if (waking != null) waking.Add(m);
-			else if (m.gameObject.active) Call(m, "Awake", null, false, false);
+			else if (m.gameObject.active) Call(m, "Awake", null, false);
 		}
 
 		internal static void Send(GameObject target, string message, object value)
@@ -166,12 +166,12 @@ namespace UnityEngine
 		{
 			bool received = false;
 			foreach (MonoBehaviour m in target.components.OfType<MonoBehaviour>().ToList())
-				received |= Call(m, message, value, value != null, false);
+				received |= Call(m, message, value, false);
 			return received;
 		}
 
 		/// <summary>Calls a script's method by name, public or not; what the script throws is printed and the frame goes on.</summary>
-		internal static bool Call(Component target, string method, object value, bool withValue, bool report = true)
+		internal static bool Call(Component target, string method, object value, bool report = true)
 		{
 			MethodInfo info = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (info == null)
@@ -183,7 +183,7 @@ namespace UnityEngine
 			try
 			{
 				if (parameters.Length == 0) info.Invoke(target, null);
-				else if (withValue) info.Invoke(target, new[] { Convert.ChangeType(value, parameters[0].ParameterType) });
+				else if (value != null) info.Invoke(target, new[] { Convert.ChangeType(value, parameters[0].ParameterType) });
 				else Print("Failed to call " + target.GetType().Name + "." + method + ": it wants a parameter");
 			}
 			catch (TargetInvocationException e)
@@ -230,11 +230,11 @@ namespace UnityEngine
 			{
 				Object o = doomed[0];
 				doomed.RemoveAt(0);
+				if (o.destroyed) continue;
 				GameObject go = (o as GameObject) ?? ((Component)o).gameObject;
 				List<Component> gone = o is GameObject ? go.components : new List<Component> { (Component)o };
-				if (o.destroyed) continue;
 				foreach (MonoBehaviour m in gone.OfType<MonoBehaviour>())
-					if (Live(m)) Call(m, "OnDisable", null, false, false);
+					if (Live(m)) Call(m, "OnDisable", null, false);
 				foreach (Component c in gone) c.destroyed = true;
 				o.destroyed = true;
 				if (o is GameObject) objects.Remove(go);
