@@ -4,9 +4,9 @@ public class ExitDialog : MonoBehaviour
 {
     void Update()
     {
-       // GetKey fires every frame while held, so the slide-in tween is restarted each frame the
-       // key stays down.
-       if(Input.GetKey(KeyCode.Escape))
+       // GetKeyDown fires once a press, so the slide-in tween starts once however long the key
+       // stays down.
+       if(Input.GetKeyDown(KeyCode.Escape))
        {
             iTween.MoveTo(gameObject,iTween.Hash("position",new Vector3(0f,0f,0f),"easeType", iTween.EaseType.easeOutQuad,"time",.3f,"oncomplete",string.Empty,"oncompletetarget",gameObject));
             GameManager.Instance.b_ExitDialogEnable = true;

@@ -124,6 +124,8 @@ public class Level1Manager : MonoBehaviour {
 			// use the remapped _LevelNumber. DropToppingBtn must run after this.
 			SetTopingOnjValue ();
 		} else if (_Steps == 5) {
+			GameObject.Find ("BtnRight").GetComponent<tk2dButton> ().enabled = false;
+			GameObject.Find ("BtnLeft").GetComponent<tk2dButton> ().enabled = false;
 			iTween.MoveTo (GameObject.Find ("CakeTray"), iTween.Hash ("x", 4.28f, "y", -0.53f, "time", 1f, "easetype", iTween.EaseType.linear,"oncomplete","CheckCompleteCake","oncompletetarget",gameObject));
 		}
 
@@ -204,7 +206,7 @@ public class Level1Manager : MonoBehaviour {
 			_SelectedChildShape = 1;
 		}
 		
-		if (index == 1) {
+		if (_SelectedChildShape == 1) {
 			// Object names are built as "TrayShape{shape}_2_{level}_{option}". Each scene object
 			// for every combination must exist, or GameObject.Find returns null here. If the other
 			// option is already on the tray (scale 1), it is shrunk and lifted away before the
@@ -220,7 +222,7 @@ public class Level1Manager : MonoBehaviour {
 			}
 		}
 		
-		if (index == 2) {
+		if (_SelectedChildShape == 2) {
 			if (GameObject.Find ("TrayShape"+_SelectedShape+"_2_"+_LevelNumber+"_1").transform.localScale.x == 1.0f) {
 				iTween.ScaleTo (GameObject.Find("TrayShape"+_SelectedShape+"_2_"+_LevelNumber+"_1"),iTween.Hash("x",0,"y",0,"time",0.25f,"easetype",iTween.EaseType.easeInOutElastic,"loopType",iTween.LoopType.none));
 				iTween.MoveTo(GameObject.Find ("TrayShape"+_SelectedShape+"_2_"+_LevelNumber+"_1"),iTween.Hash("x",-1.087567,"y",2.43,"time",0.25f,"easetype",iTween.EaseType.linear));
@@ -332,7 +334,7 @@ public class Level1Manager : MonoBehaviour {
 		// 3; with shape 1 on level 3 or more, child shape 2 gives 1; any shape other than 1 gives
 		// 1. StartTray and ActiveRobot restore _LevelNumber from _LevelSaver.
 		if (_SelectedShape == 1) {
-			if (_LevelNumber > 2) {
+			if (_LevelSaver > 2) {
 				if (_SelectedChildShape == 2) {
 					_LevelNumber = 1;
 				}
@@ -453,9 +455,9 @@ public class Level1Manager : MonoBehaviour {
 	private void MoveCakeToDustBin()
 	{
 		GameObject.Find("sound3").GetComponent<AudioSource>().Play();
-		// Rotating to -1080 degrees in z gives three full turns during the 0.5 second drop.
-		iTween.RotateTo(GameObject.Find("CakeTray"), iTween.Hash("z", -1080, "loopType", iTween.EaseType.linear,"time",0.5f,"easeType",iTween.EaseType.linear));
-		iTween.MoveTo(GameObject.Find("CakeTray"),iTween.Hash("x",4.1f,"y",-2.3,"time",1f,"easetype",iTween.EaseType.linear,"oncomplete","ResetDustBin","oncompletetarget",gameObject));
+		// Rotating by -3 turns in z gives three full turns during the 0.5 second drop.
+		iTween.RotateBy(GameObject.Find("CakeTray"), iTween.Hash("z", -3, "loopType", iTween.LoopType.none,"time",0.5f,"easeType",iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("CakeTray"),iTween.Hash("x",4.1f,"y",-2.3,"time",1f,"easetype",iTween.EaseType.linear,"oncomplete",string.Empty,"oncompletetarget",gameObject));
 		Invoke ("ResetDustBin", 1f);
 	}
 

@@ -161,6 +161,8 @@ public class Level2Manager : MonoBehaviour {
 		else if (_Steps == 5)
 		{
 			// Step 5 does not enable station buttons; its oncomplete judges the cake instead.
+			GameObject.Find("BtnRight").GetComponent<tk2dButton>().enabled = false;
+			GameObject.Find("BtnLeft").GetComponent<tk2dButton>().enabled = false;
 			iTween.MoveTo(GameObject.Find("CakeTray"),iTween.Hash("x",4.28f,"y",-0.53f,"time",1f,"easetype",iTween.EaseType.linear,"oncomplete","CheckCompleteCake","oncompletetarget",gameObject));				
 
 		}
@@ -269,7 +271,7 @@ public class Level2Manager : MonoBehaviour {
 		}
 
 
-		if(index == 1)
+		if(_SelectedChildShape == 1)
 		{
 			
 			// Name pattern: TrayShape{base}_2_{round}_{choice}. For example, base 1, round 2 and
@@ -291,7 +293,7 @@ public class Level2Manager : MonoBehaviour {
 		}
 		
 
-		if(index == 2)
+		if(_SelectedChildShape == 2)
 		{
 			if(GameObject.Find("TrayShape"+_SelectedShape+"_2_"+_LevelNumber+"_1").transform.localScale.x==1)
 			{
@@ -474,7 +476,7 @@ public class Level2Manager : MonoBehaviour {
 	{
 		if(_SelectedShape == 1)
 		{
-			if(_LevelNumber>2)
+			if(_LevelSaver>2)
 			{
 				print("Level greater then 2");
 				
@@ -613,11 +615,10 @@ public class Level2Manager : MonoBehaviour {
 	{
 		GameObject.Find("sound2").GetComponent<AudioSource>().Play();
 
-		iTween.RotateTo(GameObject.Find("CakeTray"),iTween.Hash( "z",-1080f,"loopType", iTween.EaseType.linear,"time",0.5f,"easeType", iTween.EaseType.linear));
+		iTween.RotateBy(GameObject.Find("CakeTray"),iTween.Hash( "z",-3f,"loopType", iTween.LoopType.none,"time",0.5f,"easeType", iTween.EaseType.linear));
 
-		// ResetDustBin is reached both by this tween's oncomplete and by the Invoke below, each
-		// after 1 s. Each call makes a new tray and schedules StartTray.
-		iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash("x",4.1f,"y",-2.3f, "time",1f,"easetype",iTween.EaseType.linear,"oncomplete","ResetDustBin","oncompletetarget", gameObject ));
+		// ResetDustBin is reached by the Invoke below once the tray has dropped, after 1 s.
+		iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash("x",4.1f,"y",-2.3f, "time",1f,"easetype",iTween.EaseType.linear,"oncomplete",string.Empty,"oncompletetarget", gameObject ));
 
 		Invoke("ResetDustBin",1f);
 	}

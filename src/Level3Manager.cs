@@ -172,6 +172,8 @@ public class Level3Manager : MonoBehaviour
         }
         if (_Steps == 5)
         {
+            GameObject.Find("BtnRight").GetComponent<tk2dButton>().enabled = false;
+            GameObject.Find("BtnLeft").GetComponent<tk2dButton>().enabled = false;
             iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash("x", 4.28f, "y", -0.53f, "time", 1.0f, "easetype", iTween.EaseType.linear, "oncomplete", "CheckCompleteCake", "oncompletetarget", gameObject));
         }
         // This runs right after the tween starts, and DropShapeBtnActive runs when the tween
@@ -271,7 +273,7 @@ public class Level3Manager : MonoBehaviour
             _LevelNumber = 1;
             _SelectedChildShape = 1;
         }
-        if (index == 1)
+        if (_SelectedChildShape == 1)
         {
             if (GameObject.Find("TrayShape"+_SelectedShape+"_2_"+_LevelNumber+"_2").transform.localScale.x == 1)
             {
@@ -286,7 +288,7 @@ public class Level3Manager : MonoBehaviour
                 iTween.ScaleTo(GameObject.Find("TrayShape" + _SelectedShape + "_2_" + _LevelNumber + "_1"), iTween.Hash("x", 1f, "y", 1f, "time", 0.25f, "easetype", iTween.EaseType.easeInOutElastic, "loopType", iTween.LoopType.none));
             }
         }
-        if (index == 2)
+        if (_SelectedChildShape == 2)
         {
             if (GameObject.Find("TrayShape"+_SelectedShape + "_2_" + _LevelNumber + "_1").transform.localScale.x == 1)
             {
@@ -451,7 +453,7 @@ public class Level3Manager : MonoBehaviour
         if (_SelectedShape == 1)
         {
             // Cake 2 falls in the else branch, so it maps to 3 like cake 1.
-            if (_LevelNumber > 2)
+            if (_LevelSaver > 2)
             {
                 print("Level greater then 2");
                 if (_SelectedChildShape == 2)
@@ -581,9 +583,9 @@ public class Level3Manager : MonoBehaviour
     {
         GameObject.Find("sound2").GetComponent<AudioSource>().Play();
         // Spin the tray three full turns, -1080 degrees, in 0.5 s while it drops toward the bin.
-        iTween.RotateTo(GameObject.Find("CakeTray"), iTween.Hash("z", -1080f, "loopType", iTween.EaseType.linear, "time", 0.5f, "easeType", iTween.EaseType.linear));
+        iTween.RotateBy(GameObject.Find("CakeTray"), iTween.Hash("z", -3f, "loopType", iTween.LoopType.none, "time", 0.5f, "easeType", iTween.EaseType.linear));
 
-        iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash("x", 4.1f, "y", -2.3f, "time", 1.0f, "easetype", iTween.EaseType.linear,"oncomplete","ResetDustBin","oncompletetarget",gameObject));
+        iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash("x", 4.1f, "y", -2.3f, "time", 1.0f, "easetype", iTween.EaseType.linear,"oncomplete",string.Empty,"oncompletetarget",gameObject));
         Invoke("ResetDustBin", 1);
     }
     void ResetDustBin()

@@ -145,6 +145,8 @@ public class Level4Manager : MonoBehaviour {
 		
 			// Step 5 moves the tray past the last station to the check position, and the cake is
 			// judged when it arrives.
+			GameObject.Find("BtnRight").GetComponent<tk2dButton>().enabled = false;
+			GameObject.Find("BtnLeft").GetComponent<tk2dButton>().enabled = false;
 			iTween.MoveTo( GameObject.Find("CakeTray")  , iTween.Hash("x" , 4.28f ,"y" , -0.53f ,"time" , 1f ,"easetype", iTween.EaseType.linear 	,"oncomplete"	,"CheckCompleteCake","oncompletetarget",gameObject)  );			
 		}
 		
@@ -302,7 +304,7 @@ public class Level4Manager : MonoBehaviour {
 			_SelectedChildShape = 1;
 		}
 
-		if(index == 1)
+		if(_SelectedChildShape == 1)
 		{
 			if(GameObject.Find("TrayShape" + _SelectedShape + "_2_" + _LevelNumber + "_2").transform.localScale.x == 1)
 			{
@@ -334,7 +336,7 @@ public class Level4Manager : MonoBehaviour {
 			}
 		}
 		
-		if(index == 2)
+		if(_SelectedChildShape == 2)
 		{
 			if(GameObject.Find("TrayShape" + _SelectedShape + "_2_" + _LevelNumber + "_1").transform.localScale.x == 1)
 			{
@@ -593,7 +595,7 @@ public class Level4Manager : MonoBehaviour {
 		if(_SelectedShape == 1)
 		{
 			// A level of exactly 2 takes the else branch as well, despite the "Less then" message.
-			if(_LevelNumber > 2)
+			if(_LevelSaver > 2)
 			{
 				print("Level greater then 2");
 				if(_SelectedChildShape == 2)
@@ -729,8 +731,8 @@ public class Level4Manager : MonoBehaviour {
 	
 	void MoveCakeToDustBin()
 	{
-		iTween.RotateTo(GameObject.Find("CakeTray"), iTween.Hash("z" , -1080f , "loopType" , iTween.EaseType.linear , "time" , 0.5f , "easeType" , iTween.EaseType.linear));
-		iTween.MoveTo(GameObject.Find("CakeTray") , iTween.Hash("x" ,4.1f ,"y" , -2.3f ,"time" , 1f ,"easetype" , iTween.EaseType.linear ,"oncomplete" , "ResetDustBin" ,"oncompletetarget",gameObject));
+		iTween.RotateBy(GameObject.Find("CakeTray"), iTween.Hash("z" , -3f , "loopType" , iTween.LoopType.none , "time" , 0.5f , "easeType" , iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("CakeTray") , iTween.Hash("x" ,4.1f ,"y" , -2.3f ,"time" , 1f ,"easetype" , iTween.EaseType.linear ,"oncomplete" , string.Empty ,"oncompletetarget",gameObject));
 		Invoke("ResetDustBin" , 1);
 	}
 

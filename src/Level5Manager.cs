@@ -234,6 +234,8 @@ public class Level5Manager : MonoBehaviour
 		}
 		if(_Steps == 5)
 		{
+			GameObject.Find("BtnRight").GetComponent<tk2dButton>().enabled = false;
+			GameObject.Find("BtnLeft").GetComponent<tk2dButton>().enabled = false;
 			iTween.MoveTo(GameObject.Find("CakeTray"), 
 				iTween.Hash("x", 4.28f,
 					"y",-0.53f,
@@ -436,7 +438,7 @@ public class Level5Manager : MonoBehaviour
 		}
 			
 
-		if(index == 1)
+		if(_SelectedChildShape == 1)
 		{
 			if(GameObject.Find("TrayShape"+_SelectedShape+"_2_"+_LevelNumber+"_2").transform.localScale.x == 1f)
 			{
@@ -491,7 +493,7 @@ public class Level5Manager : MonoBehaviour
 			}
 		}
 
-		if(index == 2)
+		if(_SelectedChildShape == 2)
 		{
 			if(GameObject.Find("TrayShape"+_SelectedShape+"_2_"+_LevelNumber+"_1").transform.localScale.x == 1f)
 			{
@@ -869,7 +871,7 @@ public class Level5Manager : MonoBehaviour
 	{
 		if(_SelectedShape == 1)
 		{
-			if(_LevelNumber > 2)
+			if(_LevelSaver > 2)
 			{
 				print("Level greater then 2");
 				if(_SelectedChildShape == 2)
@@ -1031,9 +1033,9 @@ public class Level5Manager : MonoBehaviour
 
 	void MoveCakeToDustBin()
 	{
-		iTween.RotateTo(GameObject.Find("CakeTray"),
-			iTween.Hash("z",-1080f,
-				"loopType",iTween.EaseType.linear,
+		iTween.RotateBy(GameObject.Find("CakeTray"),
+			iTween.Hash("z",-3f,
+				"loopType",iTween.LoopType.none,
 				"time",0.5f,
 				"easeType",iTween.EaseType.linear
 			));
@@ -1042,7 +1044,7 @@ public class Level5Manager : MonoBehaviour
 				"y", -2.3f,
 				"time", 1f,
 				"easetype" , iTween.EaseType.linear,
-				"oncomplete", "ResetDustBin",
+				"oncomplete", string.Empty,
 				"oncompletetarget", this.gameObject
 
 			));

@@ -36,7 +36,8 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static Vector3 mousePosition;
-		public static bool GetKey(KeyCode key) { return Host.key == key; }
+		/// <summary>The host holds a key for one frame, the frame it goes down.</summary>
+		public static bool GetKeyDown(KeyCode key) { return Host.key == key; }
 	}
 
 	public static class Cursor

@@ -4,6 +4,8 @@ using static Play;
 
 public class LevelTests
 {
+	public static readonly TheoryData<int> Levels = new TheoryData<int> { 1, 2, 3, 4, 5 };
+
 	static int Approved()
 	{
 		return Host.lines.FindAll(line => line.Contains("Cake Aproved")).Count;
@@ -47,5 +49,46 @@ public class LevelTests
 		More(Line.Level(5, "1,1,2,1")[2..]);
 		Assert.Equal(1, Approved());
 		Assert.True(Printed("Cake Count"));
+	}
+
+	[Theory]
+	[MemberData(nameof(Levels))]
+	public void ARejectedCakeComesBackOnOneNewTray(int level)
+	{
+		Type(Line.Level(level, "1,2,2,2"));
+		Assert.Equal(2, Host.lines.FindAll(line => line.Contains("Level Number is")).Count);
+		Assert.Equal(new Vector3(-3.92f, -0.48f, 0f), At("CakeTray").position);
+	}
+
+	[Theory]
+	[InlineData(1, "1,1,1,1")]
+	[InlineData(2, "1,1,1,1")]
+	[InlineData(3, "1,1,1,1")]
+	[InlineData(4, "2,1,1,1")]
+	[InlineData(5, "1,1,2,1")]
+	public void ACakeAtTheCheckIsJudgedOnceWhateverArrowIsTappedThen(int level, string cake)
+	{
+		Type(Line.Level(level, cake)[..^1]);
+		More("wait 1.1", "tap BtnRight OnRightBtnPressed 1", "wait 1.1", "tap BtnLeft OnRightBtnPressed 2", "wait 30");
+		Assert.Equal(1, Approved());
+	}
+
+	[Theory]
+	[MemberData(nameof(Levels))]
+	public void TheToppingStationReachedAgainOffersTheSameToppings(int level)
+	{
+		string[] cake = Line.Level(level, "1,2,1,1");
+		Type(cake[..16]);
+		More("tap BtnLeft OnRightBtnPressed 2", "wait 1.1", "tap BtnRight OnRightBtnPressed 1", "wait 1.1", cake[16]);
+		Assert.Contains("work On : TrayShape1_4_3_", Host.lines.FindLast(line => line.Contains("work On")));
+	}
+
+	[Theory]
+	[MemberData(nameof(Levels))]
+	public void TheSecondBaseTakesItsOneFillingWhicheverFillingButtonIsTapped(int level)
+	{
+		Type(Line.Level(level, "2,2,1,1")[..12]);
+		Assert.Equal(-0.2f, At("TrayShape2_2_1_1").position.y);
+		Assert.Equal(2.43f, At("TrayShape2_2_1_2").position.y);
 	}
 }
