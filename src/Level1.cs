@@ -17,7 +17,8 @@ public class Level1 : MonoBehaviour
 	private int _Steps = 0;
 	/// <summary>
 	/// Tray position for the second cake on the cube path (OnRightBtnPressedS2). Same scale as
-	/// _Steps, and reset together with _CakeSteps in Cake2Restart.
+	/// _Steps; it takes _CakeSteps' count when this path is picked at the shape machine, and is
+	/// reset together with _CakeSteps in Cake2Restart.
 	/// </summary>
 	private int _Square2Steps = 0;
 	/// <summary>
@@ -173,10 +174,11 @@ public class Level1 : MonoBehaviour
 		
 	
 		// Going back to the shape machine gives no callback, so the shape buttons stay as they
-		// were left.
+		// were left; the cream machine being left is shut.
 		if(_Steps == 1)
 		{
 			iTween.MoveTo(GameObject.Find("CakeTray"),iTween.Hash("x",-2.57f,"y",-0.48f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete"," ","oncompletetarget",this.gameObject));
+			DoMachineAndBtnDisactive();
 				
 		}
 		if(_Steps == 2)
@@ -571,8 +573,8 @@ public class Level1 : MonoBehaviour
 
 	/// <summary>
 	/// Judges cake 1. It accepts only when the chocolate cream, splash and topping samples are all
-	/// at full scale, which means chocolate was not the last pick at any machine. The shape is not
-	/// checked here. The result is read when the tray arrives, 1 s after the last move started;
+	/// at full scale, which means chocolate was not the last pick at any machine, and only when the
+	/// circle's sample is at full scale too, so a cake of the C2 path's shape is rejected. The result is read when the tray arrives, 1 s after the last move started;
 	/// every sample tween takes 0.5 s, so the samples have settled by then.
 	/// </summary>
 	void RobotHandleC1()
@@ -580,7 +582,8 @@ public class Level1 : MonoBehaviour
 		
 		if(GameObject.Find("CircleChocolateDoShapeSample").transform.localScale.x >= 1
 			&& GameObject.Find("CircleChocolateSplashSample").transform.localScale.x >= 1
-			&& GameObject.Find("CircleChocolateTopingSample").transform.localScale.x >= 1)
+			&& GameObject.Find("CircleChocolateTopingSample").transform.localScale.x >= 1
+			&& GameObject.Find("CircleShapeSample").transform.localScale.x >= 1)
 		{
 					print("cake1 if");
 					// Accepted: the robot comes down (3 s), and RobotBack then carries it off and
@@ -682,9 +685,11 @@ public class Level1 : MonoBehaviour
 			
 			if(_Steps == 5)
 			{
-				// The cube path is judged by the same RobotHandleC1 check as the circle path.
+				// The cube path is judged by the same RobotHandleC1 check as the circle path, and its
+				// arrows are turned off while the tray is judged.
 				iTween.MoveTo(GameObject.Find("CakeTray"),iTween.Hash("x",4.28f,"y",-0.53f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete","RobotHandleC1","oncompletetarget",this.gameObject));
 				TopingMachineAndBtnDisactiveC2();
+				C2RightBtnDisactive();
 			}
 		}
 		
@@ -696,6 +701,7 @@ public class Level1 : MonoBehaviour
 			if(_Steps == 1)
 			{
 				iTween.MoveTo(GameObject.Find("CakeTray"),iTween.Hash("x",-2.57f,"y",-0.48f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete"," ","oncompletetarget",this.gameObject));
+				DoMachineAndBtnDisactiveC2();
 				
 			}
 			if(_Steps == 2)
@@ -797,8 +803,7 @@ public class Level1 : MonoBehaviour
 	
 	/// <summary>
 	/// Leaving the shape machine on the cube path. The same detector pair (ButtonDetector1/2) is
-	/// shut as on the circle path, and CubeShape is hidden twice while CircleShape is left as it
-	/// is.
+	/// shut as on the circle path, and CubeShape and CircleShape are hidden.
 	/// </summary>
 	void ShapeMachineAndBtnDisactiveC2()
 	{
@@ -810,7 +815,7 @@ public class Level1 : MonoBehaviour
 		GameObject.Find("ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"),iTween.Hash("x",0f,"y",0f,"time",0.0f,"easetype",iTween.EaseType.linear,"loopType",iTween.LoopType.none,"oncomplete"," ","oncompletetarget",this.gameObject));
 		
-		GameObject.Find("CubeShape").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
+		GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		
 		GameObject.Find("ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 	}
@@ -1044,6 +1049,7 @@ public class Level1 : MonoBehaviour
 			{
 				iTween.MoveTo(GameObject.Find("CakeTray2"),iTween.Hash("x",4.28f,"y",-0.53f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete","Cake2RobotHandle","oncompletetarget",this.gameObject));
 				Cake2TopingMachineAndBtnDisactive();
+				Cake2RightBtnDisactive();
 			}
 		}
 		
@@ -1054,6 +1060,7 @@ public class Level1 : MonoBehaviour
 			if(_CakeSteps == 1)
 			{
 				iTween.MoveTo(GameObject.Find("CakeTray2"),iTween.Hash("x",-2.57f,"y",-0.48f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete"," ","oncompletetarget",this.gameObject));
+				Cake2DoMachineAndBtnDisactive();
 				
 			}
 			if(_CakeSteps == 2)
@@ -1127,6 +1134,7 @@ public class Level1 : MonoBehaviour
 			iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"),iTween.Hash("x",0f,"y",0f,"time",0.5f,"easetype",iTween.EaseType.easeInOutElastic,"loopType",iTween.LoopType.none,"oncomplete"," ","oncompletetarget",this.gameObject));
 			S2RightBtnActive();
 			Cake2RightBtnDisactive();
+			_Square2Steps = _CakeSteps;
 		}
 	}
 
@@ -1221,20 +1229,19 @@ public class Level1 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Leaving cake 2's shape machine. It hides the cake-1 CircleShape and CubeShape sprites, and
-	/// leaves Circle2Shape and Cube2Shape as they are.
+	/// Leaving cake 2's shape machine. It hides the Circle2Shape and Cube2Shape sprites.
 	/// </summary>
 	void Cake2ShapeMachineAndBtnDisactive()
 	{
 		GameObject.Find("C2ButtonDetector1").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dButton>().enabled = false;
 		
-		GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
+		GameObject.Find("Circle2Shape").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		
 		GameObject.Find("C2ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"),iTween.Hash("x",0f,"y",0f,"time",0.0f,"easetype",iTween.EaseType.linear,"loopType",iTween.LoopType.none,"oncomplete"," ","oncompletetarget",this.gameObject));
 		
-		GameObject.Find("CubeShape").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
+		GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		
 		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 	}
@@ -1387,14 +1394,15 @@ public class Level1 : MonoBehaviour
 
 	/// <summary>
 	/// Judges cake 2. It accepts only when the three Circle2 strawberry samples are at full scale,
-	/// so strawberry must not be the last pick at any machine. GiftCount2 is lit before the robot
-	/// moves.
+	/// so strawberry must not be the last pick at any machine, and the Circle2 shape sample too, so
+	/// a cake of the S2 path's shape is rejected. GiftCount2 is lit before the robot moves.
 	/// </summary>
 	void Cake2RobotHandle () 
 	{
 		if(GameObject.Find("Circle2StrawberryDoShapeSample").transform.localScale.x >= 1
 			&& GameObject.Find("Circle2StrawberrySplashSample").transform.localScale.x >= 1
-			&& GameObject.Find("Circle2StrawberryTopingSample").transform.localScale.x >= 1)
+			&& GameObject.Find("Circle2StrawberryTopingSample").transform.localScale.x >= 1
+			&& GameObject.Find("Circle2ShapeSample").transform.localScale.x >= 1)
 		{
 					print("cake2 if");
 				GameObject.Find("GiftCount2").GetComponent<tk2dSprite>().color = new Color(1,1,1,1);
@@ -1511,6 +1519,7 @@ public class Level1 : MonoBehaviour
 			{
 				iTween.MoveTo(GameObject.Find("CakeTray2"),iTween.Hash("x",4.28f,"y",-0.53f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete","Cake2RobotHandle","oncompletetarget",this.gameObject));
 				TopingMachineAndBtnDisactiveS2();
+				S2RightBtnDisactive();
 			}
 		}
 		
@@ -1522,6 +1531,7 @@ public class Level1 : MonoBehaviour
 			if(_Square2Steps == 1)
 			{
 				iTween.MoveTo(GameObject.Find("CakeTray2"),iTween.Hash("x",-2.57f,"y",-0.48f,"time",1.0f,"easetype",iTween.EaseType.linear,"oncomplete"," ","oncompletetarget",this.gameObject));
+				DoMachineAndBtnDisactiveS2();
 				
 			}
 			if(_Square2Steps == 2)
@@ -1572,9 +1582,8 @@ public class Level1 : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// Cream choice for the cube cake of cake 2. The strawberry press scales
-	/// CubeStrawberryDoShapeSample (the cake-1 object), while the chocolate press and both return
-	/// callbacks use the Cube2 samples.
+	/// Cream choice for the cube cake of cake 2. Both presses and both return callbacks use the
+	/// Cube2 samples.
 	/// </summary>
 	void OnPressedCreamShapeBtnS2 (int num) 
 	{
@@ -1583,7 +1592,7 @@ public class Level1 : MonoBehaviour
 			iTween.MoveTo(GameObject.Find("Cube2StrawberryDo"),iTween.Hash("x",-1.06f,"y",1.43f,"time",0.25f,"easetype",iTween.EaseType.linear,"oncomplete","CircleChoclateAriveReturnStrawberryS2","oncompletetarget",this.gameObject));
 			GameObject.Find("Cube2StrawberryDo").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
 			
-			iTween.ScaleTo(GameObject.Find("CubeStrawberryDoShapeSample"),iTween.Hash("x",0f,"y",0f,"time",0.5f,"easetype",iTween.EaseType.easeInOutElastic,"loopType",iTween.LoopType.none,"oncomplete"," ","oncompletetarget",this.gameObject));
+			iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"),iTween.Hash("x",0f,"y",0f,"time",0.5f,"easetype",iTween.EaseType.easeInOutElastic,"loopType",iTween.LoopType.none,"oncomplete"," ","oncompletetarget",this.gameObject));
 		}
 		
 		if(num==2)
@@ -1627,22 +1636,22 @@ public class Level1 : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Turns off the cake-1 shape detectors and hides Cube2Shape twice. OnRightBtnPressedS2 calls it
-	/// when the tray leaves the shape machine.
+	/// Turns off cake 2's shape detectors and hides Cube2Shape and Circle2Shape.
+	/// OnRightBtnPressedS2 calls it when the tray leaves the shape machine.
 	/// </summary>
 	void ShapeMachineAndBtnDisactiveS2()
 	{
-		GameObject.Find("ButtonDetector1").GetComponent<tk2dButton>().enabled = false;
-		GameObject.Find("ButtonDetector2").GetComponent<tk2dButton>().enabled = false;
+		GameObject.Find("C2ButtonDetector1").GetComponent<tk2dButton>().enabled = false;
+		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dButton>().enabled = false;
 		
 		GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		
-		GameObject.Find("ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
+		GameObject.Find("C2ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		 iTween.ScaleTo(GameObject.Find("ShapeMachineLite"),iTween.Hash("x",0f,"y",0f,"time",0.0f,"easetype",iTween.EaseType.linear,"loopType",iTween.LoopType.none,"oncomplete"," ","oncompletetarget",this.gameObject));
 		
-		GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
+		GameObject.Find("Circle2Shape").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		
-		GameObject.Find("ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
+		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 	}
 	
 	/// <summary>
@@ -1660,8 +1669,7 @@ public class Level1 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Splash choice for the cube cake of cake 2. The strawberry press scales
-	/// CubeStrawberrySplashSample (the cake-1 object), while the return callbacks restore the Cube2
+	/// Splash choice for the cube cake of cake 2. Both presses and the return callbacks use the Cube2
 	/// samples.
 	/// </summary>
 	void OnPressedSplashMachinBtnS2 (int num) 
@@ -1671,7 +1679,7 @@ public class Level1 : MonoBehaviour
 			iTween.MoveTo(GameObject.Find("Cube2StrawberrySplashRibbon"),iTween.Hash("x",0.67f,"y",1.31f,"time",0.25f,"easetype",iTween.EaseType.linear,"oncomplete","CircleChoclateSplashAriveReturnStrawberryS2","oncompletetarget",this.gameObject));
 			GameObject.Find("Cube2StrawberrySplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
 			
-			iTween.ScaleTo(GameObject.Find("CubeStrawberrySplashSample"),iTween.Hash("x",0f,"y",0f,"time",0.5f,"easetype",iTween.EaseType.easeInOutElastic,"loopType",iTween.LoopType.none,"oncomplete"," ","oncompletetarget",this.gameObject));
+			iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"),iTween.Hash("x",0f,"y",0f,"time",0.5f,"easetype",iTween.EaseType.easeInOutElastic,"loopType",iTween.LoopType.none,"oncomplete"," ","oncompletetarget",this.gameObject));
 		}
 		
 		if(num==2)

@@ -16,7 +16,8 @@ public class Level2 : MonoBehaviour
 
 	/// <summary>
 	/// Station counter for the second and third tray while the cube shape (S2 buttons) is in use.
-	/// It is reset to 0 together with _CakeSteps in Cake2Restart.
+	/// It takes _CakeSteps' count when that shape is picked, and is reset to 0 together with
+	/// _CakeSteps in Cake2Restart.
 	/// </summary>
 	private int _Square2Steps;
 
@@ -274,6 +275,7 @@ public class Level2 : MonoBehaviour
 					"oncompletetarget",
 					base.gameObject
 				}));
+				DoMachineAndBtnDisactive();
 			}
 			if (_Steps == 2)
 			{
@@ -1193,12 +1195,13 @@ public class Level2 : MonoBehaviour
 
 	/// <summary>
 	/// Judges the first cake by sample scale alone. All three strawberry samples (cream, splash,
-	/// topping) must be at full scale, or x &gt;= 1. If they are, the robot takes the cake.
+	/// topping) must be at full scale, or x &gt;= 1, and so must the circle's shape sample, which
+	/// the shape choice of the C2 path shrinks. If they are, the robot takes the cake.
 	/// Otherwise the tray drops into the discard spot at (3.99, -2.22) while shrinking.
 	/// </summary>
 	private void RobotHandleC1()
 	{
-		if (GameObject.Find("CircleStrawberryDoShapeSample").transform.localScale.x >= 1f)
+		if (GameObject.Find("CircleStrawberryDoShapeSample").transform.localScale.x >= 1f && GameObject.Find("CircleShapeSample").transform.localScale.x >= 1f)
 		{
 			if (GameObject.Find("CircleStrawberrySplashSample").transform.localScale.x >= 1f)
 			{
@@ -1495,6 +1498,7 @@ public class Level2 : MonoBehaviour
 					base.gameObject
 				}));
 				TopingMachineAndBtnDisactiveC2();
+				C2RightBtnDisactive();
 			}
 		}
 		// The early return keeps any num other than 2 out of the backward branch.
@@ -1520,6 +1524,7 @@ public class Level2 : MonoBehaviour
 				"oncompletetarget",
 				base.gameObject
 			}));
+			DoMachineAndBtnDisactiveC2();
 		}
 		if (_Steps == 2)
 		{
@@ -1816,7 +1821,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		GameObject.Find("CubeShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
 
@@ -2361,6 +2366,7 @@ public class Level2 : MonoBehaviour
 					base.gameObject
 				}));
 				Cake2TopingMachineAndBtnDisactive();
+				Cake2RightBtnDisactive();
 			}
 		}
 		// Anything other than num 2 stops here after the forward block.
@@ -2386,6 +2392,7 @@ public class Level2 : MonoBehaviour
 				"oncompletetarget",
 				base.gameObject
 			}));
+			Cake2DoMachineAndBtnDisactive();
 		}
 		if (_CakeSteps == 2)
 		{
@@ -2576,6 +2583,7 @@ public class Level2 : MonoBehaviour
 			}));
 			S2RightBtnActive();
 			Cake2RightBtnDisactive();
+			_Square2Steps = _CakeSteps;
 		}
 	}
 
@@ -2851,14 +2859,13 @@ public class Level2 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Closes the shape machine for the second tray. The sprites it hides are the first tray's
-	/// CircleShape and CubeShape, not the Circle2 and Cube2 pieces.
+	/// Closes the shape machine for the second tray and hides its Circle2 and Cube2 pieces.
 	/// </summary>
 	private void Cake2ShapeMachineAndBtnDisactive()
 	{
 		GameObject.Find("C2ButtonDetector1").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dButton>().enabled = false;
-		GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		GameObject.Find("Circle2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("C2ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[14]
 		{
@@ -2877,7 +2884,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		GameObject.Find("CubeShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
 
@@ -3262,15 +3269,16 @@ public class Level2 : MonoBehaviour
 
 	/// <summary>
 	/// Judges CakeTray2. While _isScndCakeCmplt is true it checks the second cake's Circle2
-	/// chocolate samples, and afterwards it checks the third cake's Cube2 chocolate samples. All
-	/// three samples must be at full scale. A failure sends the tray to the discard spot and,
+	/// chocolate samples and its Circle2 shape sample, which the S2 path's shape shrinks, and
+	/// afterwards it checks the third cake's Cube2 chocolate samples. All the samples it checks
+	/// must be at full scale. A failure sends the tray to the discard spot and,
 	/// through Cake2InBsiktComplete, resets it for another try on the same order.
 	/// </summary>
 	private void Cake2RobotHandle()
 	{
 		if (_isScndCakeCmplt)
 		{
-			if (GameObject.Find("Circle2ChocolateDoShapeSample").transform.localScale.x >= 1f)
+			if (GameObject.Find("Circle2ChocolateDoShapeSample").transform.localScale.x >= 1f && GameObject.Find("Circle2ShapeSample").transform.localScale.x >= 1f)
 			{
 				if (GameObject.Find("Circle2ChocolateSplashSample").transform.localScale.x >= 1f)
 				{
@@ -3875,6 +3883,7 @@ public class Level2 : MonoBehaviour
 					base.gameObject
 				}));
 				TopingMachineAndBtnDisactiveS2();
+				S2RightBtnDisactive();
 			}
 		}
 		if (num != 2)
@@ -3899,6 +3908,7 @@ public class Level2 : MonoBehaviour
 				"oncompletetarget",
 				base.gameObject
 			}));
+			DoMachineAndBtnDisactiveS2();
 		}
 		if (_Square2Steps == 2)
 		{
@@ -4011,8 +4021,8 @@ public class Level2 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The strawberry choice here shrinks CubeStrawberryDoShapeSample, while the return and the
-	/// Cake2Restart reset use Cube2StrawberryDoShapeSample.
+	/// The strawberry choice here shrinks Cube2StrawberryDoShapeSample, which the return and the
+	/// Cake2Restart reset use too.
 	/// </summary>
 	private void OnPressedCreamShapeBtnS2(int num)
 	{
@@ -4034,7 +4044,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Cube2StrawberryDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeStrawberryDoShapeSample"), iTween.Hash(new object[14]
+			iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,
@@ -4174,10 +4184,10 @@ public class Level2 : MonoBehaviour
 
 	private void ShapeMachineAndBtnDisactiveS2()
 	{
-		GameObject.Find("ButtonDetectorS1").GetComponent<tk2dButton>().enabled = false;
-		GameObject.Find("ButtonDetectorS2").GetComponent<tk2dButton>().enabled = false;
+		GameObject.Find("C2ButtonDetector1").GetComponent<tk2dButton>().enabled = false;
+		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		GameObject.Find("ButtonDetectorS1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		GameObject.Find("C2ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[14]
 		{
 			"x",
@@ -4195,8 +4205,8 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			base.gameObject
 		}));
-		GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		GameObject.Find("ButtonDetectorS2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		GameObject.Find("Circle2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
 
 	/// <summary>
@@ -4214,8 +4224,7 @@ public class Level2 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The strawberry choice shrinks CubeStrawberrySplashSample, while its return regrows
-	/// Cube2StrawberrySplashSample.
+	/// The strawberry choice shrinks Cube2StrawberrySplashSample, which its return regrows.
 	/// </summary>
 	private void OnPressedSplashMachinBtnS2(int num)
 	{
@@ -4237,7 +4246,7 @@ public class Level2 : MonoBehaviour
 				base.gameObject
 			}));
 			GameObject.Find("Cube2StrawberrySplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeStrawberrySplashSample"), iTween.Hash(new object[14]
+			iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"), iTween.Hash(new object[14]
 			{
 				"x",
 				0f,

@@ -15,8 +15,8 @@ public class Level3 : MonoBehaviour
     /// </summary>
     private int _Steps = 0;
     /// <summary>
-    /// Station index of the second tray while it is on the S2 button path. Cake2Restart sets it
-    /// back to 0.
+    /// Station index of the second tray while it is on the S2 button path. It takes _CakeSteps'
+    /// index when that path is picked, and Cake2Restart sets it back to 0.
     /// </summary>
     private int _Square2Steps = 0;
     /// <summary>
@@ -144,6 +144,7 @@ public class Level3 : MonoBehaviour
             if (_Steps == 1)
             {
                 iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash("x", -2.57f, "y", -0.48f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompletetarget", this.gameObject));
+                DoMachineAndBtnDisactive();
             }
             if (_Steps == 2)
             {
@@ -437,12 +438,13 @@ public class Level3 : MonoBehaviour
     }
     /// <summary>
     /// Judges the first tray at the robot station. It accepts only when the strawberry cream,
-    /// splash and topping samples all read at least 1. Any failed test sends the tray to the bin.
+    /// splash and topping samples all read at least 1, and the circle's shape sample too, which
+    /// the shape pick of the C2 path shrinks. Any failed test sends the tray to the bin.
     /// The three bin branches are identical, so a change to one needs to be made in all three.
     /// </summary>
     void RobotHandleC1()
     {
-       if(GameObject.Find("CircleStrawberryDoShapeSample").transform.localScale.x >=1)
+       if(GameObject.Find("CircleStrawberryDoShapeSample").transform.localScale.x >=1 && GameObject.Find("CircleShapeSample").transform.localScale.x >= 1)
         {
             if (GameObject.Find("CircleStrawberrySplashSample").transform.localScale.x >= 1)
             {
@@ -557,6 +559,7 @@ public class Level3 : MonoBehaviour
                 // on either button path.
                 iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash("x", 4.28f, "y", -0.53f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "RobotHandleC1", "oncompletetarget", this.gameObject));
                 TopingMachineAndBtnDisactiveC2();
+                C2RightBtnDisactive();
             }
         }
         if (num == 2)
@@ -565,6 +568,7 @@ public class Level3 : MonoBehaviour
             if (_Steps == 1)
             {
                 iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash("x", -2.57f, "y", -0.48f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompletetarget", this.gameObject));
+                DoMachineAndBtnDisactiveC2();
             }
             if (_Steps == 2)
             {
@@ -650,7 +654,7 @@ public class Level3 : MonoBehaviour
         GameObject.Find("CubeShape").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash("x", 0f, "y", 0f, "time", 0f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.none, "oncomplete", "", "oncompletetarget", this.gameObject));
-        GameObject.Find("CubeShape").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
     }
     /// <summary>
@@ -838,6 +842,7 @@ public class Level3 : MonoBehaviour
                 // second or third cake depending on _isScndCakeCmplt.
                 iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash("x", 4.28f, "y", -0.53f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "Cake2RobotHandle", "oncompletetarget", this.gameObject));
                 Cake2TopingMachineAndBtnDisactive();
+                Cake2RightBtnDisactive();
             }
         }
         if (num == 2)
@@ -847,6 +852,7 @@ public class Level3 : MonoBehaviour
             if (_CakeSteps == 1)
             {
                 iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash("x", -2.57f, "y", -0.48f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompletetarget", this.gameObject));
+                Cake2DoMachineAndBtnDisactive();
             }
             if (_CakeSteps == 2)
             {
@@ -904,6 +910,7 @@ public class Level3 : MonoBehaviour
             iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash("x", 0f, "y", 0f, "time", 0.5f, "easetype", iTween.EaseType.easeInOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "", "oncompletetarget", this.gameObject));
             S2RightBtnActive();
             Cake2RightBtnDisactive();
+            _Square2Steps = _CakeSteps;
         }
     }
     void Cake2CubeAriveReturnCircle()
@@ -973,17 +980,16 @@ public class Level3 : MonoBehaviour
         GameObject.Find("Circle2StrawberryDo").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
     }
     /// <summary>
-    /// Shuts the second tray's shape station. The sprites it hides use the first tray's shape
-    /// names.
+    /// Shuts the second tray's shape station and hides its Circle2 and Cube2 shapes.
     /// </summary>
     void Cake2ShapeMachineAndBtnDisactive()
     {
         GameObject.Find("C2ButtonDetector1").GetComponent<tk2dButton>().enabled = false;
         GameObject.Find("C2ButtonDetector2").GetComponent<tk2dButton>().enabled = false;
-        GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("Circle2Shape").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("C2ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash("x", 0f, "y", 0f, "time", 0f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.none, "oncomplete", "", "oncompletetarget", this.gameObject));
-        GameObject.Find("CubeShape").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("C2ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
     }
     void Cake2SplashMachineBtnActive()
@@ -1096,7 +1102,8 @@ public class Level3 : MonoBehaviour
     }
     /// <summary>
     /// Judges the tray at the robot station. While _isScndCakeCmplt is true it needs the Circle2
-    /// chocolate cream, splash and topping samples all at scale 1 or more. Otherwise it checks the
+    /// chocolate cream, splash and topping samples and the Circle2 shape sample all at scale 1 or
+    /// more. Otherwise it checks the
     /// Cube2 chocolate set as the third cake. Every failure sends the tray to the bin through
     /// Cake2InBsiktComplete, which retries the same cake without reloading the scene.
     /// </summary>
@@ -1104,7 +1111,7 @@ public class Level3 : MonoBehaviour
     {
         if (_isScndCakeCmplt)
         {
-            if (GameObject.Find("Circle2ChocolateDoShapeSample").transform.localScale.x >= 1)
+            if (GameObject.Find("Circle2ChocolateDoShapeSample").transform.localScale.x >= 1 && GameObject.Find("Circle2ShapeSample").transform.localScale.x >= 1)
             {
                 if (GameObject.Find("Circle2ChocolateSplashSample").transform.localScale.x >= 1)
                 {
@@ -1287,6 +1294,7 @@ public class Level3 : MonoBehaviour
                 // The forward path ends in Cake2RobotHandle, the same judge as the Cake2 path.
                 iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash("x", 4.28f, "y", -0.53f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "Cake2RobotHandle", "oncompletetarget", this.gameObject));
                 TopingMachineAndBtnDisactiveS2();
+                S2RightBtnDisactive();
             }
         }
         if (num == 2)
@@ -1296,6 +1304,7 @@ public class Level3 : MonoBehaviour
             if (_Square2Steps == 1)
             {
                 iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash("x", -2.57f, "y", -0.48f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompletetarget", this.gameObject));
+                DoMachineAndBtnDisactiveS2();
             }
             if (_Square2Steps == 2)
             {
@@ -1342,7 +1351,7 @@ public class Level3 : MonoBehaviour
         {
             iTween.MoveTo(GameObject.Find("Cube2StrawberryDo"), iTween.Hash("x", -1.06f, "y", 1.43f, "time", 0.25f, "easetype", iTween.EaseType.linear, "oncomplete", "CircleChoclateAriveReturnStrawberryS2", "oncompletetarget", this.gameObject));
             GameObject.Find("Cube2StrawberryDo").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-            iTween.ScaleTo(GameObject.Find("CubeStrawberryDoShapeSample"), iTween.Hash("x", 0f, "y", 0f, "time", 0.5f, "easetype", iTween.EaseType.easeInOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "", "oncompletetarget", this.gameObject));
+            iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"), iTween.Hash("x", 0f, "y", 0f, "time", 0.5f, "easetype", iTween.EaseType.easeInOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "", "oncompletetarget", this.gameObject));
         }
         if (num == 2)
         {
@@ -1370,17 +1379,18 @@ public class Level3 : MonoBehaviour
         GameObject.Find("Cube2StrawberryDo").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
     }
     /// <summary>
-    /// Shuts the S2 shape detectors, hides Cube2Shape and collapses the shared shape light.
+    /// Shuts the second tray's shape detectors, hides Cube2Shape and Circle2Shape and collapses the
+    /// shared shape light.
     /// </summary>
     void ShapeMachineAndBtnDisactiveS2()
     {
-        GameObject.Find("ButtonDetectorS1").GetComponent<tk2dButton>().enabled = false;
-        GameObject.Find("ButtonDetectorS2").GetComponent<tk2dButton>().enabled = false;
+        GameObject.Find("C2ButtonDetector1").GetComponent<tk2dButton>().enabled = false;
+        GameObject.Find("C2ButtonDetector2").GetComponent<tk2dButton>().enabled = false;
         GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
-        GameObject.Find("ButtonDetectorS1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("C2ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash("x", 0f, "y", 0f, "time", 0f, "easetype", iTween.EaseType.linear, "loopType", iTween.LoopType.none, "oncomplete", "", "oncompletetarget", this.gameObject));
-        GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
-        GameObject.Find("ButtonDetectorS2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("Circle2Shape").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("C2ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
     }
     /// <summary>
     /// Arms the S2 splash detectors when either Cube2 cream sample has reached scale 1.
@@ -1401,7 +1411,7 @@ public class Level3 : MonoBehaviour
         {
             iTween.MoveTo(GameObject.Find("Cube2StrawberrySplashRibbon"), iTween.Hash("x", 0.67f, "y", 1.31f, "time", 0.25f, "easetype", iTween.EaseType.linear, "oncomplete", "CircleChoclateSplashAriveReturnStrawberryS2", "oncompletetarget", this.gameObject));
             GameObject.Find("Cube2StrawberrySplashRibbon").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-            iTween.ScaleTo(GameObject.Find("CubeStrawberrySplashSample"), iTween.Hash("x", 0f, "y", 0f, "time", 0.5f, "easetype", iTween.EaseType.easeInOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "", "oncompletetarget", this.gameObject));
+            iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"), iTween.Hash("x", 0f, "y", 0f, "time", 0.5f, "easetype", iTween.EaseType.easeInOutElastic, "loopType", iTween.LoopType.none, "oncomplete", "", "oncompletetarget", this.gameObject));
         }
         if (num == 2)
         {

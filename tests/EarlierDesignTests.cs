@@ -39,16 +39,61 @@ public class EarlierDesignTests
 		Assert.Equal("LevelSelection", Application.loadedLevelName);
 	}
 
-	[Fact]
-	public void TheSecondCakesPathsTurnOffAndOfferTheirOwnButtons()
+	[Theory]
+	[InlineData(1, "1:1,1,1", "2:1,1,1")]
+	[InlineData(2, "1:2,2,2", "2:2,2,2")]
+	[InlineData(3, "1:2,2,2", "2:2,2,2")]
+	public void AFirstCakeOfTheOtherShapeIsBinnedWithItsArrowsOffWhileJudged(int level, string right, string otherShape)
 	{
-		int firstCake = Line.Earlier(1, "1:1,1,1").Length;
-		Type(Line.Earlier(1, "1:1,1,1", "2:1,1,1").Take(firstCake + 12).ToArray());
+		string[] cake = Line.Earlier(level, otherShape);
+		Type(cake[..7]);
+		Assert.Equal(0f, GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color.a);
+		More(cake[7..^1]);
+		More("tap BtnLeftC2 OnRightBtnPressedC2 2", "wait 14");
+		Assert.True(Printed("BtnLeftC2 is disabled"));
+		Assert.True(Printed("Cake1 in else"));
+		Assert.Equal(2, Host.lines.Count(line => line.Contains($"scene Level{level} opens")));
+		Assert.False(Printed("cake1 if"));
+		More(Line.Earlier(level, right).Skip(1).ToArray());
+		Assert.True(Printed("cake1 if"));
+	}
+
+	[Theory]
+	[InlineData(1, "1:1,1,1", "2:2,2,2")]
+	[InlineData(2, "1:2,2,2", "2:1,1,1")]
+	[InlineData(3, "1:2,2,2", "2:1,1,1")]
+	public void ASecondCakeOfTheOtherShapeIsBinnedAtItsFirstTry(int level, string first, string otherShape)
+	{
+		Type(Line.Earlier(level, first, otherShape)[..^1]);
+		More("tap BtnLeftS2 OnRightBtnPressedS2 2", "wait 14");
+		Assert.True(Printed("BtnLeftS2 is disabled"));
+		Assert.True(Printed("Cake2 else"));
+		Assert.False(Printed("cake2 if"));
+	}
+
+	[Theory]
+	[InlineData(1, "1:1,1,1")]
+	[InlineData(2, "1:2,2,2")]
+	[InlineData(3, "1:2,2,2")]
+	public void TheSecondCakesPathsTurnOffAndOfferTheirOwnButtons(int level, string first)
+	{
+		int firstCake = Line.Earlier(level, first).Length;
+		string[] square = Line.Earlier(level, first, "2:1,1,1");
+		Type(square.Take(firstCake + 10).ToArray());
 		Assert.False(GameObject.Find("ButtonDetectorS3").GetComponent<tk2dButton>().enabled);
 		Assert.True(GameObject.Find("ButtonDetectorS5").GetComponent<tk2dButton>().enabled);
-		Type(Line.Earlier(1, "1:1,1,1", "1:1,1,1").Take(firstCake + 16).ToArray());
-		More("tap BtnRight2 Cake2OnRightBtnPressed 1", "tap BtnRight2 Cake2OnRightBtnPressed 2", "wait 1.1");
-		Assert.True(GameObject.Find("C2ButtonDetector7").GetComponent<tk2dButton>().enabled);
+		Assert.False(GameObject.Find("C2ButtonDetector2").GetComponent<tk2dButton>().enabled);
+		Assert.Equal(0f, GameObject.Find("Circle2Shape").GetComponent<tk2dSprite>().color.a);
+		More(square.Skip(firstCake + 10).Take(2).ToArray());
+		Assert.Equal(0f, At("Cube2StrawberryDoShapeSample").localScale.x);
+		Assert.Equal(0f, At("Cube2StrawberrySplashSample").localScale.x);
+		Assert.Equal(1f, At("CubeStrawberrySplashSample").localScale.x);
+		Type(Line.Earlier(level, first, "1:1,1,1").Take(firstCake + 6).ToArray());
+		Assert.Equal(0f, GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color.a);
+		More(Line.Earlier(level, first, "1:1,1,1").Skip(firstCake + 6).Take(10).ToArray());
+		More("tap BtnRight2 Cake2OnRightBtnPressed 1", "tap BtnLeft2 Cake2OnRightBtnPressed 2", "wait 1.1");
+		Assert.True(Printed("BtnLeft2 is disabled"));
+		Assert.False(GameObject.Find("C2ButtonDetector7").GetComponent<tk2dButton>().enabled);
 		Assert.False(GameObject.Find("ButtonDetector7").GetComponent<tk2dButton>().enabled);
 	}
 }

@@ -54,7 +54,7 @@ public static class Line
 
 	/// <summary>
 	/// Opens a level of the earlier design and makes each cake, written "shape:cream,splash,topping": cake 1 on CakeTray
-	/// (shape 2 takes the C2 path), the later ones on CakeTray2 (shape 2 takes the S2 path, one extra press to start).
+	/// (shape 2 takes the C2 path), the later ones on CakeTray2 (shape 2 takes the S2 path).
 	/// </summary>
 	public static string[] Earlier(int level, params string[] cakes)
 	{
@@ -67,7 +67,6 @@ public static class Line
 			commands.AddRange(new[] { arrow + " 1", "wait 1.1", n == 0 ? $"tap ButtonDetector{shape} OnPressedShapeBtn {shape}" : $"tap C2ButtonDetector{shape} Cake2OnPressedShapeBtn {shape}", "wait 0.6" });
 			string path = shape == "1" ? "" : n == 0 ? "C2" : "S2", button = n == 0 ? "ButtonDetector" + path.TrimEnd('2') : shape == "1" ? "C2ButtonDetector" : "ButtonDetectorS";
 			if (shape == "2") arrow = n == 0 ? "BtnRightC2 OnRightBtnPressedC2" : "BtnRightS2 OnRightBtnPressedS2";
-			if (n > 0 && shape == "2") commands.AddRange(new[] { arrow + " 1", "wait 1.1" });
 			for (int i = 0; i < 3; i++)
 				commands.AddRange(new[] { arrow + " 1", "wait 1.1", $"tap {button}{3 + 2 * i + int.Parse(choice[i]) - 1} {(n > 0 && shape == "1" ? "Cake2" : "")}{machines[i]}{path} {choice[i]}", "wait 0.6" });
 			commands.AddRange(new[] { arrow + " 1", "wait 14" });
