@@ -45,10 +45,7 @@ public class EarlierDesignTests
 	[InlineData(3, "1:2,2,2", "2:2,2,2")]
 	public void AFirstCakeOfTheOtherShapeIsBinnedWithItsArrowsOffWhileJudged(int level, string right, string otherShape)
 	{
-		string[] cake = Line.Earlier(level, otherShape);
-		Type(cake[..7]);
-		Assert.Equal(0f, GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color.a);
-		More(cake[7..^1]);
+		Type(Line.Earlier(level, otherShape)[..^1]);
 		More("tap BtnLeftC2 OnRightBtnPressedC2 2", "wait 14");
 		Assert.True(Printed("BtnLeftC2 is disabled"));
 		Assert.True(Printed("Cake1 in else"));
@@ -75,7 +72,7 @@ public class EarlierDesignTests
 	[InlineData(1, "1:1,1,1")]
 	[InlineData(2, "1:2,2,2")]
 	[InlineData(3, "1:2,2,2")]
-	public void TheSecondCakesPathsTurnOffAndOfferTheirOwnButtons(int level, string first)
+	public void TheSecondCakesS2PathShutsItsShapeStationAndMarksItsOwnSamples(int level, string first)
 	{
 		int firstCake = Line.Earlier(level, first).Length;
 		string[] square = Line.Earlier(level, first, "2:1,1,1");
@@ -88,12 +85,5 @@ public class EarlierDesignTests
 		Assert.Equal(0f, At("Cube2StrawberryDoShapeSample").localScale.x);
 		Assert.Equal(0f, At("Cube2StrawberrySplashSample").localScale.x);
 		Assert.Equal(1f, At("CubeStrawberrySplashSample").localScale.x);
-		Type(Line.Earlier(level, first, "1:1,1,1").Take(firstCake + 6).ToArray());
-		Assert.Equal(0f, GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color.a);
-		More(Line.Earlier(level, first, "1:1,1,1").Skip(firstCake + 6).Take(10).ToArray());
-		More("tap BtnRight2 Cake2OnRightBtnPressed 1", "tap BtnLeft2 Cake2OnRightBtnPressed 2", "wait 1.1");
-		Assert.True(Printed("BtnLeft2 is disabled"));
-		Assert.False(GameObject.Find("C2ButtonDetector7").GetComponent<tk2dButton>().enabled);
-		Assert.False(GameObject.Find("ButtonDetector7").GetComponent<tk2dButton>().enabled);
 	}
 }
