@@ -34,7 +34,7 @@ public class EarlierDesignTests
 	{
 		Type(Line.Earlier(1, "1:2,1,1"));
 		Assert.True(Printed("Cake1 in else"));
-		Assert.Equal(2, Host.lines.Count(line => line.Contains("scene Level1 opens")));
+		Assert.Equal(2, Times("scene Level1 opens"));
 		More(Line.Earlier(1, "1:1,1,1", "1:2,2,2").Skip(1).ToArray());
 		Assert.Equal("LevelSelection", Application.loadedLevelName);
 	}
@@ -49,7 +49,7 @@ public class EarlierDesignTests
 		More("tap BtnLeftC2 OnRightBtnPressedC2 2", "wait 14");
 		Assert.True(Printed("BtnLeftC2 is disabled"));
 		Assert.True(Printed("Cake1 in else"));
-		Assert.Equal(2, Host.lines.Count(line => line.Contains($"scene Level{level} opens")));
+		Assert.Equal(2, Times($"scene Level{level} opens"));
 		Assert.False(Printed("cake1 if"));
 		More(Line.Earlier(level, right).Skip(1).ToArray());
 		Assert.True(Printed("cake1 if"));

@@ -8,7 +8,7 @@ public class LevelTests
 
 	static int Approved()
 	{
-		return Host.lines.FindAll(line => line.Contains("Cake Aproved")).Count;
+		return Times("Cake Aproved");
 	}
 
 	[Theory]
@@ -56,7 +56,7 @@ public class LevelTests
 	public void ARejectedCakeComesBackOnOneNewTray(int level)
 	{
 		Type(Line.Level(level, "1,2,2,2"));
-		Assert.Equal(2, Host.lines.FindAll(line => line.Contains("Level Number is")).Count);
+		Assert.Equal(2, Times("Level Number is"));
 		Assert.Equal(new Vector3(-3.92f, -0.48f, 0f), At("CakeTray").position);
 	}
 

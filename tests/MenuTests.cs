@@ -96,6 +96,6 @@ public class MenuTests
 		Assert.Equal("LevelSelection", Application.loadedLevelName);
 		More("scene LastScene", "tap home Home");
 		Assert.Equal("MainMenu", Application.loadedLevelName);
-		Assert.Equal(2, Host.lines.FindAll(line => line.Contains("an ad is asked for")).Count);
+		Assert.Equal(2, Times("an ad is asked for"));
 	}
 }

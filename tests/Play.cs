@@ -25,6 +25,12 @@ public static class Play
 		return Host.lines.Any(line => line.Contains(text));
 	}
 
+	/// <summary>How many printed lines hold the text.</summary>
+	public static int Times(string text)
+	{
+		return Host.lines.Count(line => line.Contains(text));
+	}
+
 	public static Transform At(string name)
 	{
 		return GameObject.Find(name).transform;
