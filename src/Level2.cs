@@ -60,7 +60,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CakeTrayArived",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		// The int overload of Random.Range excludes its upper bound, so this picks one of
 		// random1..random14. Each of those objects needs an AudioSource, or the GetComponent call
@@ -87,7 +87,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"RightBtnActive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		// Each call adds another jellyeffect component, so running this method twice stacks two of
 		// them on the same button.
@@ -165,7 +165,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"CircleShapeBtnActive",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				// The arrows are disabled at the shape station. The shape choice in
 				// OnPressedShapeBtn switches to the right arrow set for that shape.
@@ -186,7 +186,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"CreamShapeBtnActive",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				ShapeMachineAndBtnDisactive();
 			}
@@ -205,7 +205,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"SplashMachineBtnActive",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				DoMachineAndBtnDisactive();
 			}
@@ -224,7 +224,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"TopingMachineBtnActive",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				SplashMachineAndBtnDisactive();
 			}
@@ -245,7 +245,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"RobotHandleC1",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				TopingMachineAndBtnDisactive();
 				// The arrows stay off after the hand-off. A later RightBtnActive call, or a scene
@@ -273,7 +273,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					string.Empty,
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				DoMachineAndBtnDisactive();
 			}
@@ -292,7 +292,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					string.Empty,
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				SplashMachineAndBtnDisactive();
 			}
@@ -311,7 +311,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					string.Empty,
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				TopingMachineAndBtnDisactive();
 			}
@@ -330,7 +330,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"TopingMachineBtnActive",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				SplashMachineAndBtnDisactive();
 			}
@@ -349,7 +349,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"RobotHandleC1",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				TopingMachineAndBtnDisactive();
 			}
@@ -381,7 +381,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -407,7 +407,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleAriveReturnCube",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			// Setting alpha to 1 makes the piece visible. Alpha 0 is used everywhere in this class
 			// to hide a sprite without deactivating it.
@@ -430,7 +430,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			// The cube choice moves control to the C1 arrows (BtnRight/BtnLeft), so C2 is switched
 			// off first.
@@ -452,7 +452,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CubeAriveReturnCircle",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("CircleShapeSample"), iTween.Hash(new object[14]
@@ -470,7 +470,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			// The circle choice uses the C2 arrow set, so the C1 arrows are turned off.
 			C2RightBtnActive();
@@ -497,7 +497,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CubeBtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CubeShapeSample"), iTween.Hash(new object[14]
 		{
@@ -514,7 +514,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -537,7 +537,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleBtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CircleShapeSample"), iTween.Hash(new object[14]
 		{
@@ -554,7 +554,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -595,7 +595,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -621,7 +621,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleChoclateAriveReturnStrawberry",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("CircleStrawberryDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("CircleStrawberryDoShapeSample"), iTween.Hash(new object[14]
@@ -639,7 +639,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 		if (num == 2)
@@ -657,7 +657,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleStrawberryAriveReturnChocolate",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("CircleChoclateDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("CircleChocolateDoShapeSample"), iTween.Hash(new object[14]
@@ -675,7 +675,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -698,7 +698,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleChocoDoBtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CircleChocolateDoShapeSample"), iTween.Hash(new object[14]
 		{
@@ -715,7 +715,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -734,7 +734,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleStrawDoBtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CircleStrawberryDoShapeSample"), iTween.Hash(new object[14]
 		{
@@ -751,7 +751,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -790,7 +790,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		GameObject.Find("CubeShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
@@ -832,7 +832,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleChoclateSplashAriveReturnStrawberry",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("CircleStrawberrySplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("CircleStrawberrySplashSample"), iTween.Hash(new object[14]
@@ -850,7 +850,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 		if (num == 2)
@@ -868,7 +868,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleStrawberrySplashAriveReturnChocolate",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("CircleChoclateSplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("CircleChocolateSplashSample"), iTween.Hash(new object[14]
@@ -886,7 +886,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -906,7 +906,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleChocoSplashBtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CircleChocolateSplashSample"), iTween.Hash(new object[14]
 		{
@@ -923,7 +923,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -942,7 +942,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleStrawSplashBtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CircleStrawberrySplashSample"), iTween.Hash(new object[14]
 		{
@@ -959,7 +959,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -996,7 +996,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		GameObject.Find("ButtonDetector4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
@@ -1036,7 +1036,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleChoclateTopingAriveReturnStrawberry",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("CircleStrawberryToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("CircleStrawberryTopingSample"), iTween.Hash(new object[14]
@@ -1054,7 +1054,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 		if (num == 2)
@@ -1072,7 +1072,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleStrawberryTopingAriveReturnChocolate",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("CircleChocolateToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("CircleChocolateTopingSample"), iTween.Hash(new object[14]
@@ -1090,7 +1090,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -1110,7 +1110,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleChocoTopingBtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CircleChocolateTopingSample"), iTween.Hash(new object[14]
 		{
@@ -1127,7 +1127,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -1146,7 +1146,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleStrawTopingBtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CircleStrawberryTopingSample"), iTween.Hash(new object[14]
 		{
@@ -1163,7 +1163,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -1221,7 +1221,7 @@ public class Level2 : MonoBehaviour
 						"oncomplete",
 						"RobotBack",
 						"oncompletetarget",
-						base.gameObject
+						gameObject
 					}));
 					GameObject.Find("GiftCount1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 					// The counter is reset before the second tray arrives, so stray presses on the
@@ -1247,7 +1247,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"InBsiktComplete",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CakeTray"), iTween.Hash(new object[14]
 		{
@@ -1264,7 +1264,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		// The two approval covers are switched in opposite directions. InBsiktComplete swaps them
 		// back once the discard animation ends.
@@ -1292,7 +1292,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"Cake2TrayArived1",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CakeTray"), iTween.Hash(new object[14]
 		{
@@ -1309,7 +1309,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CircleChocolateDoShapeSample"), iTween.Hash(new object[14]
 		{
@@ -1326,7 +1326,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CircleChocolateSplashSample"), iTween.Hash(new object[14]
 		{
@@ -1343,7 +1343,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CircleChocolateTopingSample"), iTween.Hash(new object[14]
 		{
@@ -1360,7 +1360,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		GameObject.Find("SampleCake2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 		GameObject.Find("SampleCake1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
@@ -1389,7 +1389,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		Application.LoadLevel(Application.loadedLevelName);
 	}
@@ -1420,7 +1420,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"CircleShapeBtnActive",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 			}
 			if (_Steps == 2)
@@ -1438,7 +1438,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"CreamShapeBtnActiveC2",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				ShapeMachineAndBtnDisactiveC2();
 			}
@@ -1457,7 +1457,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"SplashMachineBtnActiveC2",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				DoMachineAndBtnDisactiveC2();
 			}
@@ -1476,7 +1476,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"TopingMachineBtnActiveC2",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				SplashMachineAndBtnDisactiveC2();
 			}
@@ -1495,7 +1495,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"RobotHandleC1",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				TopingMachineAndBtnDisactiveC2();
 				C2RightBtnDisactive();
@@ -1522,7 +1522,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			DoMachineAndBtnDisactiveC2();
 		}
@@ -1541,7 +1541,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			SplashMachineAndBtnDisactiveC2();
 		}
@@ -1560,7 +1560,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			TopingMachineAndBtnDisactiveC2();
 		}
@@ -1579,7 +1579,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"TopingMachineBtnActiveC2",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			SplashMachineAndBtnDisactiveC2();
 		}
@@ -1598,7 +1598,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"RobotHandleC1",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			TopingMachineAndBtnDisactiveC2();
 		}
@@ -1631,7 +1631,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -1653,7 +1653,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleChoclateAriveReturnStrawberryC2",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("CubeStrawberryDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("CubeStrawberryDoShapeSample"), iTween.Hash(new object[14]
@@ -1671,7 +1671,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 		if (num == 2)
@@ -1689,7 +1689,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleStrawberryAriveReturnChocolateC2",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("CubeChoclateDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("CubeChocolateDoShapeSample"), iTween.Hash(new object[14]
@@ -1707,7 +1707,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -1727,7 +1727,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleChocoDoBtnDetectDisactiveC2",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CubeChocolateDoShapeSample"), iTween.Hash(new object[14]
 		{
@@ -1744,7 +1744,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -1763,7 +1763,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleStrawDoBtnDetectDisactiveC2",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CubeStrawberryDoShapeSample"), iTween.Hash(new object[14]
 		{
@@ -1780,7 +1780,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -1819,7 +1819,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
@@ -1853,7 +1853,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleChoclateSplashAriveReturnStrawberryC2",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("CubeStrawberrySplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("CubeStrawberrySplashSample"), iTween.Hash(new object[14]
@@ -1871,7 +1871,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 		if (num == 2)
@@ -1889,7 +1889,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleStrawberrySplashAriveReturnChocolateC2",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("CubeChoclateSplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("CubeChocolateSplashSample"), iTween.Hash(new object[14]
@@ -1907,7 +1907,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -1927,7 +1927,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleChocoSplashBtnDetectDisactiveC2",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CubeChocolateSplashSample"), iTween.Hash(new object[14]
 		{
@@ -1944,7 +1944,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -1963,7 +1963,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleStrawSplashBtnDetectDisactiveC2",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CubeStrawberrySplashSample"), iTween.Hash(new object[14]
 		{
@@ -1980,7 +1980,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -2014,7 +2014,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		GameObject.Find("ButtonDetectorC4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
@@ -2047,7 +2047,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleChoclateTopingAriveReturnStrawberryC2",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("CubeStrawberryToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("CubeStrawberryTopingSample"), iTween.Hash(new object[14]
@@ -2065,7 +2065,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 		if (num == 2)
@@ -2083,7 +2083,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleStrawberryTopingAriveReturnChocolateC2",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("CubeChocolateToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("CubeChocolateTopingSample"), iTween.Hash(new object[14]
@@ -2101,7 +2101,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -2121,7 +2121,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleChocoTopingBtnDetectDisactiveC2",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CubeChocolateTopingSample"), iTween.Hash(new object[14]
 		{
@@ -2138,7 +2138,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -2157,7 +2157,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleStrawTopingBtnDetectDisactiveC2",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CubeStrawberryTopingSample"), iTween.Hash(new object[14]
 		{
@@ -2174,7 +2174,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -2224,7 +2224,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"Cake2TrayArived",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		GameObject.Find("random" + UnityEngine.Random.Range(1, 15)).GetComponent<AudioSource>().Play();
 		GameObject.Find("PakingCake1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
@@ -2246,7 +2246,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"Cake2RightBtnActive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -2287,7 +2287,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"Cake2ShapeBtnActive",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				Cake2RightBtnDisactive();
 			}
@@ -2306,7 +2306,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"Cake2CreamShapeBtnActive",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				Cake2ShapeMachineAndBtnDisactive();
 			}
@@ -2325,7 +2325,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"Cake2SplashMachineBtnActive",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				Cake2DoMachineAndBtnDisactive();
 			}
@@ -2344,7 +2344,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"Cake2TopingMachineBtnActive",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				Cake2SplashMachineAndBtnDisactive();
 			}
@@ -2363,7 +2363,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"Cake2RobotHandle",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				Cake2TopingMachineAndBtnDisactive();
 				Cake2RightBtnDisactive();
@@ -2390,7 +2390,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			Cake2DoMachineAndBtnDisactive();
 		}
@@ -2409,7 +2409,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			Cake2SplashMachineAndBtnDisactive();
 		}
@@ -2428,7 +2428,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			Cake2TopingMachineAndBtnDisactive();
 		}
@@ -2447,7 +2447,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"Cake2TopingMachineBtnActive",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			Cake2SplashMachineAndBtnDisactive();
 		}
@@ -2466,7 +2466,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			Cake2TopingMachineAndBtnDisactive();
 		}
@@ -2497,7 +2497,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -2523,7 +2523,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"Cake2AriveReturnCube",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("Cube2ShapeSample"), iTween.Hash(new object[14]
@@ -2541,7 +2541,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			Cake2RightBtnActive();
 			S2RightBtnDisactive();
@@ -2561,7 +2561,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"Cake2CubeAriveReturnCircle",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("Circle2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash(new object[14]
@@ -2579,7 +2579,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			S2RightBtnActive();
 			Cake2RightBtnDisactive();
@@ -2602,7 +2602,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"Cake2CubeBtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Cube2ShapeSample"), iTween.Hash(new object[14]
 		{
@@ -2619,7 +2619,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -2638,7 +2638,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"Cake2BtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash(new object[14]
 		{
@@ -2655,7 +2655,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -2695,7 +2695,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -2717,7 +2717,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"Cake2ChoclateAriveReturnStrawberry",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("Circle2StrawberryDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("Circle2StrawberryDoShapeSample"), iTween.Hash(new object[14]
@@ -2735,7 +2735,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 		if (num == 2)
@@ -2753,7 +2753,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"Cake2StrawberryAriveReturnChocolate",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("Circle2ChoclateDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("Circle2ChocolateDoShapeSample"), iTween.Hash(new object[14]
@@ -2771,7 +2771,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -2791,7 +2791,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"Cake2ChocoDoBtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Circle2ChocolateDoShapeSample"), iTween.Hash(new object[14]
 		{
@@ -2808,7 +2808,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -2827,7 +2827,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"Cake2StrawDoBtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Circle2StrawberryDoShapeSample"), iTween.Hash(new object[14]
 		{
@@ -2844,7 +2844,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -2882,7 +2882,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
@@ -2916,7 +2916,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"Cake2ChoclateSplashAriveReturnStrawberry",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("Circle2StrawberrySplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("Circle2StrawberrySplashSample"), iTween.Hash(new object[14]
@@ -2934,7 +2934,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 		if (num == 2)
@@ -2952,7 +2952,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"Cake2StrawberrySplashAriveReturnChocolate",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("Circle2ChoclateSplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("Circle2ChocolateSplashSample"), iTween.Hash(new object[14]
@@ -2970,7 +2970,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -2990,7 +2990,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"Cake2ChocoSplashBtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Circle2ChocolateSplashSample"), iTween.Hash(new object[14]
 		{
@@ -3007,7 +3007,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -3026,7 +3026,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"Cake2StrawSplashBtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Circle2StrawberrySplashSample"), iTween.Hash(new object[14]
 		{
@@ -3043,7 +3043,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -3077,7 +3077,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		GameObject.Find("C2ButtonDetector4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
@@ -3110,7 +3110,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"Cake2ChoclateTopingAriveReturnStrawberry",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("Circle2StrawberryToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("Circle2StrawberryTopingSample"), iTween.Hash(new object[14]
@@ -3128,7 +3128,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 		if (num == 2)
@@ -3146,7 +3146,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"Cake2StrawberryTopingAriveReturnChocolate",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("Circle2ChocolateToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("Circle2ChocolateTopingSample"), iTween.Hash(new object[14]
@@ -3164,7 +3164,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -3184,7 +3184,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"Cake2ChocoTopingBtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Circle2ChocolateTopingSample"), iTween.Hash(new object[14]
 		{
@@ -3201,7 +3201,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -3220,7 +3220,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"Cake2StrawTopingBtnDetectDisactive",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Circle2StrawberryTopingSample"), iTween.Hash(new object[14]
 		{
@@ -3237,7 +3237,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -3299,7 +3299,7 @@ public class Level2 : MonoBehaviour
 							"oncomplete",
 							"Cake2RobotBack",
 							"oncompletetarget",
-							base.gameObject
+							gameObject
 						}));
 						// Clearing the flag before returning makes the next call on this tray
 						// judge the third order.
@@ -3322,7 +3322,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"Cake2InBsiktComplete",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[14]
 			{
@@ -3339,7 +3339,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("AprovalCover2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			GameObject.Find("AprovalCover1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
@@ -3367,7 +3367,7 @@ public class Level2 : MonoBehaviour
 							"oncomplete",
 							"Cake3RobotBack",
 							"oncompletetarget",
-							base.gameObject
+							gameObject
 						}));
 						// An accepted third cake leads through Cake3RobotBack to next(), which
 						// loads LastScene.
@@ -3389,7 +3389,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"Cake2InBsiktComplete",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[14]
 			{
@@ -3406,7 +3406,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("AprovalCover2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			GameObject.Find("AprovalCover1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
@@ -3432,7 +3432,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"Cake2Restart",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[14]
 		{
@@ -3449,7 +3449,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		GameObject.Find("SampleCake3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 		GameObject.Find("SampleCake2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
@@ -3473,7 +3473,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"next",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[14]
 		{
@@ -3490,7 +3490,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		GameObject.Find("SampleCake3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 		GameObject.Find("SampleCake2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
@@ -3528,7 +3528,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Circle2StrawberrySplashSample"), iTween.Hash(new object[14]
 		{
@@ -3545,7 +3545,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Circle2StrawberryTopingSample"), iTween.Hash(new object[14]
 		{
@@ -3562,7 +3562,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash(new object[14]
 		{
@@ -3579,7 +3579,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Circle2ChocolateDoShapeSample"), iTween.Hash(new object[14]
 		{
@@ -3596,7 +3596,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Circle2ChocolateSplashSample"), iTween.Hash(new object[14]
 		{
@@ -3613,7 +3613,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Circle2ChocolateTopingSample"), iTween.Hash(new object[14]
 		{
@@ -3630,7 +3630,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"), iTween.Hash(new object[14]
 		{
@@ -3647,7 +3647,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"), iTween.Hash(new object[14]
 		{
@@ -3664,7 +3664,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Cube2StrawberryTopingSample"), iTween.Hash(new object[14]
 		{
@@ -3681,7 +3681,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Cube2ShapeSample"), iTween.Hash(new object[14]
 		{
@@ -3698,7 +3698,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Cube2ChocolateDoShapeSample"), iTween.Hash(new object[14]
 		{
@@ -3715,7 +3715,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Cube2ChocolateSplashSample"), iTween.Hash(new object[14]
 		{
@@ -3732,7 +3732,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Cube2ChocolateTopingSample"), iTween.Hash(new object[14]
 		{
@@ -3749,7 +3749,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		// The position is set directly, with no tween, so the tray jumps off-screen before it
 		// scales back up.
@@ -3769,7 +3769,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		// Invoke delays the re-entry by one second. The step counters below are reset at once,
 		// before the new tray arrives.
@@ -3803,7 +3803,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					string.Empty,
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 			}
 			if (_Square2Steps == 2)
@@ -3821,7 +3821,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"CreamShapeBtnActiveS2",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				ShapeMachineAndBtnDisactiveS2();
 			}
@@ -3840,7 +3840,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"SplashMachineBtnActiveS2",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				DoMachineAndBtnDisactiveS2();
 			}
@@ -3859,7 +3859,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"TopingMachineBtnActiveS2",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				SplashMachineAndBtnDisactiveS2();
 			}
@@ -3880,7 +3880,7 @@ public class Level2 : MonoBehaviour
 					"oncomplete",
 					"Cake2RobotHandle",
 					"oncompletetarget",
-					base.gameObject
+					gameObject
 				}));
 				TopingMachineAndBtnDisactiveS2();
 				S2RightBtnDisactive();
@@ -3906,7 +3906,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			DoMachineAndBtnDisactiveS2();
 		}
@@ -3925,7 +3925,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			SplashMachineAndBtnDisactiveS2();
 		}
@@ -3944,7 +3944,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			TopingMachineAndBtnDisactiveS2();
 		}
@@ -3963,7 +3963,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"TopingMachineBtnActiveS2",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			SplashMachineAndBtnDisactiveS2();
 		}
@@ -3982,7 +3982,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"Cake2RobotHandle",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			TopingMachineAndBtnDisactiveS2();
 		}
@@ -4015,7 +4015,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -4041,7 +4041,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleChoclateAriveReturnStrawberryS2",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("Cube2StrawberryDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"), iTween.Hash(new object[14]
@@ -4059,7 +4059,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 		if (num == 2)
@@ -4077,7 +4077,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleStrawberryAriveReturnChocolateS2",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("Cube2ChoclateDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("Cube2ChocolateDoShapeSample"), iTween.Hash(new object[14]
@@ -4095,7 +4095,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -4115,7 +4115,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleChocoDoBtnDetectDisactiveS2",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Cube2ChocolateDoShapeSample"), iTween.Hash(new object[14]
 		{
@@ -4132,7 +4132,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -4151,7 +4151,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleStrawDoBtnDetectDisactiveS2",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"), iTween.Hash(new object[14]
 		{
@@ -4168,7 +4168,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -4203,7 +4203,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		GameObject.Find("Circle2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
@@ -4243,7 +4243,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleChoclateSplashAriveReturnStrawberryS2",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("Cube2StrawberrySplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"), iTween.Hash(new object[14]
@@ -4261,7 +4261,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 		if (num == 2)
@@ -4279,7 +4279,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleStrawberrySplashAriveReturnChocolateS2",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("Cube2ChoclateSplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("Cube2ChocolateSplashSample"), iTween.Hash(new object[14]
@@ -4297,7 +4297,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -4317,7 +4317,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleChocoSplashBtnDetectDisactiveS2",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Cube2ChocolateSplashSample"), iTween.Hash(new object[14]
 		{
@@ -4334,7 +4334,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -4353,7 +4353,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleStrawSplashBtnDetectDisactiveS2",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"), iTween.Hash(new object[14]
 		{
@@ -4370,7 +4370,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -4404,7 +4404,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		GameObject.Find("ButtonDetectorS4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
@@ -4440,7 +4440,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleChoclateTopingAriveReturnStrawberryS2",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("Cube2StrawberryToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("Cube2StrawberryTopingSample"), iTween.Hash(new object[14]
@@ -4458,7 +4458,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 		if (num == 2)
@@ -4476,7 +4476,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				"CircleStrawberryTopingAriveReturnChocolateS2",
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 			GameObject.Find("Cube2ChocolateToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			iTween.ScaleTo(GameObject.Find("Cube2ChocolateTopingSample"), iTween.Hash(new object[14]
@@ -4494,7 +4494,7 @@ public class Level2 : MonoBehaviour
 				"oncomplete",
 				string.Empty,
 				"oncompletetarget",
-				base.gameObject
+				gameObject
 			}));
 		}
 	}
@@ -4514,7 +4514,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleChocoTopingBtnDetectDisactiveS2",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Cube2ChocolateTopingSample"), iTween.Hash(new object[14]
 		{
@@ -4531,7 +4531,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -4550,7 +4550,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"CircleStrawTopingBtnDetectDisactiveS2",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		iTween.ScaleTo(GameObject.Find("Cube2StrawberryTopingSample"), iTween.Hash(new object[14]
 		{
@@ -4567,7 +4567,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			string.Empty,
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 	}
 
@@ -4617,7 +4617,7 @@ public class Level2 : MonoBehaviour
 			"oncomplete",
 			"nexteffect",
 			"oncompletetarget",
-			base.gameObject
+			gameObject
 		}));
 		for (int i = 1; i <= 2; i++)
 		{
