@@ -47,8 +47,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void CakeTrayArived1()
 	{
-		iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 			"x",
 			-4.45f,
 			"y",
@@ -61,7 +60,7 @@ public class Level2 : MonoBehaviour
 			"CakeTrayArived",
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		// The int overload of Random.Range excludes its upper bound, so this picks one of
 		// random1..random14. Each of those objects needs an AudioSource, or the GetComponent call
 		// returns null.
@@ -74,8 +73,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void CakeTrayArived()
 	{
-		iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 			"x",
 			-3.92f,
 			"y",
@@ -88,7 +86,7 @@ public class Level2 : MonoBehaviour
 			"RightBtnActive",
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		// Each call adds another jellyeffect component, so running this method twice stacks two of
 		// them on the same button.
 		GameObject.Find("BtnRight").AddComponent<jellyeffect>();
@@ -152,8 +150,7 @@ public class Level2 : MonoBehaviour
 			_Steps++;
 			if (_Steps == 1)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 					"x",
 					-2.57f,
 					"y",
@@ -166,15 +163,14 @@ public class Level2 : MonoBehaviour
 					"CircleShapeBtnActive",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				// The arrows are disabled at the shape station. The shape choice in
 				// OnPressedShapeBtn switches to the right arrow set for that shape.
 				C1RightBtnDisactive();
 			}
 			if (_Steps == 2)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 					"x",
 					-1.06f,
 					"y",
@@ -187,13 +183,12 @@ public class Level2 : MonoBehaviour
 					"CreamShapeBtnActive",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				ShapeMachineAndBtnDisactive();
 			}
 			if (_Steps == 3)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 					"x",
 					0.68f,
 					"y",
@@ -206,13 +201,12 @@ public class Level2 : MonoBehaviour
 					"SplashMachineBtnActive",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				DoMachineAndBtnDisactive();
 			}
 			if (_Steps == 4)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 					"x",
 					2.11f,
 					"y",
@@ -225,15 +219,14 @@ public class Level2 : MonoBehaviour
 					"TopingMachineBtnActive",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				SplashMachineAndBtnDisactive();
 			}
 			// The last station hands the tray to RobotHandleC1, which accepts or discards the
 			// cake.
 			if (_Steps == 5)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 					"x",
 					4.28f,
 					"y",
@@ -246,7 +239,7 @@ public class Level2 : MonoBehaviour
 					"RobotHandleC1",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				TopingMachineAndBtnDisactive();
 				// The arrows stay off after the hand-off. A later RightBtnActive call, or a scene
 				// reload, is needed before another press can do anything.
@@ -260,8 +253,7 @@ public class Level2 : MonoBehaviour
 			_Steps--;
 			if (_Steps == 1)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 					"x",
 					-2.57f,
 					"y",
@@ -274,13 +266,12 @@ public class Level2 : MonoBehaviour
 					string.Empty,
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				DoMachineAndBtnDisactive();
 			}
 			if (_Steps == 2)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 					"x",
 					-1.06f,
 					"y",
@@ -293,13 +284,12 @@ public class Level2 : MonoBehaviour
 					string.Empty,
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				SplashMachineAndBtnDisactive();
 			}
 			if (_Steps == 3)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 					"x",
 					0.68f,
 					"y",
@@ -312,13 +302,12 @@ public class Level2 : MonoBehaviour
 					string.Empty,
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				TopingMachineAndBtnDisactive();
 			}
 			if (_Steps == 4)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 					"x",
 					2.11f,
 					"y",
@@ -331,13 +320,12 @@ public class Level2 : MonoBehaviour
 					"TopingMachineBtnActive",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				SplashMachineAndBtnDisactive();
 			}
 			if (_Steps == 5)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 					"x",
 					4.28f,
 					"y",
@@ -350,7 +338,7 @@ public class Level2 : MonoBehaviour
 					"RobotHandleC1",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				TopingMachineAndBtnDisactive();
 			}
 		}
@@ -366,8 +354,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 		GameObject.Find("ButtonDetector1").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("ButtonDetector2").GetComponent<tk2dButton>().enabled = true;
-		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[14]
-		{
+		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -382,7 +369,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	/// <summary>
@@ -394,8 +381,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CubeShape"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CubeShape"), iTween.Hash(
 				"x",
 				-2.57f,
 				"y",
@@ -408,15 +394,14 @@ public class Level2 : MonoBehaviour
 				"CircleAriveReturnCube",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			// Setting alpha to 1 makes the piece visible. Alpha 0 is used everywhere in this class
 			// to hide a sprite without deactivating it.
 			GameObject.Find("CubeShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			// The sample's localScale serves as the selection state. A scale of 0 means chosen,
 			// and a scale of at least 1 means not chosen. Later checks compare localScale.x with
 			// 1.
-			iTween.ScaleTo(GameObject.Find("CubeShapeSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CubeShapeSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -431,7 +416,7 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			// The cube choice moves control to the C1 arrows (BtnRight/BtnLeft), so C2 is switched
 			// off first.
 			C2RightBtnDisactive();
@@ -439,8 +424,7 @@ public class Level2 : MonoBehaviour
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CircleShape"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CircleShape"), iTween.Hash(
 				"x",
 				-2.57f,
 				"y",
@@ -453,10 +437,9 @@ public class Level2 : MonoBehaviour
 				"CubeAriveReturnCircle",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CircleShapeSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CircleShapeSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -471,7 +454,7 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			// The circle choice uses the C2 arrow set, so the C1 arrows are turned off.
 			C2RightBtnActive();
 			C1RightBtnDisactive();
@@ -484,8 +467,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void CubeAriveReturnCircle()
 	{
-		iTween.MoveTo(GameObject.Find("CubeShape"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CubeShape"), iTween.Hash(
 			"x",
 			-2.59f,
 			"y",
@@ -498,9 +480,8 @@ public class Level2 : MonoBehaviour
 			"CubeBtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CubeShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CubeShapeSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -515,7 +496,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	/// <summary>
@@ -524,8 +505,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void CircleAriveReturnCube()
 	{
-		iTween.MoveTo(GameObject.Find("CircleShape"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CircleShape"), iTween.Hash(
 			"x",
 			-2.59f,
 			"y",
@@ -538,9 +518,8 @@ public class Level2 : MonoBehaviour
 			"CircleBtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CircleShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CircleShapeSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -555,7 +534,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleBtnDetectDisactive()
@@ -580,8 +559,7 @@ public class Level2 : MonoBehaviour
 			GameObject.Find("ButtonDetector4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			GameObject.Find("ButtonDetector3").GetComponent<tk2dButton>().enabled = true;
 			GameObject.Find("ButtonDetector4").GetComponent<tk2dButton>().enabled = true;
-			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(
 				"x",
 				1f,
 				"y",
@@ -596,7 +574,7 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
@@ -608,8 +586,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CircleStrawberryDo"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CircleStrawberryDo"), iTween.Hash(
 				"x",
 				-1.06f,
 				"y",
@@ -622,10 +599,9 @@ public class Level2 : MonoBehaviour
 				"CircleChoclateAriveReturnStrawberry",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("CircleStrawberryDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CircleStrawberryDoShapeSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CircleStrawberryDoShapeSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -640,12 +616,11 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CircleChoclateDo"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CircleChoclateDo"), iTween.Hash(
 				"x",
 				-1.06f,
 				"y",
@@ -658,10 +633,9 @@ public class Level2 : MonoBehaviour
 				"CircleStrawberryAriveReturnChocolate",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("CircleChoclateDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CircleChocolateDoShapeSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CircleChocolateDoShapeSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -676,7 +650,7 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
@@ -685,8 +659,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void CircleChoclateAriveReturnStrawberry()
 	{
-		iTween.MoveTo(GameObject.Find("CircleChoclateDo"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CircleChoclateDo"), iTween.Hash(
 			"x",
 			-1.03f,
 			"y",
@@ -699,9 +672,8 @@ public class Level2 : MonoBehaviour
 			"CircleChocoDoBtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CircleChocolateDoShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CircleChocolateDoShapeSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -716,13 +688,12 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleStrawberryAriveReturnChocolate()
 	{
-		iTween.MoveTo(GameObject.Find("CircleStrawberryDo"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CircleStrawberryDo"), iTween.Hash(
 			"x",
 			-1.03f,
 			"y",
@@ -735,9 +706,8 @@ public class Level2 : MonoBehaviour
 			"CircleStrawDoBtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CircleStrawberryDoShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CircleStrawberryDoShapeSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -752,7 +722,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleChocoDoBtnDetectDisactive()
@@ -775,8 +745,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("ButtonDetector2").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[14]
-		{
+		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -791,7 +760,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		GameObject.Find("CubeShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
@@ -819,8 +788,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CircleStrawberrySplashRibbon"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CircleStrawberrySplashRibbon"), iTween.Hash(
 				"x",
 				0.67f,
 				"y",
@@ -833,10 +801,9 @@ public class Level2 : MonoBehaviour
 				"CircleChoclateSplashAriveReturnStrawberry",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("CircleStrawberrySplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CircleStrawberrySplashSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CircleStrawberrySplashSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -851,12 +818,11 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CircleChoclateSplashRibbon"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CircleChoclateSplashRibbon"), iTween.Hash(
 				"x",
 				0.64f,
 				"y",
@@ -869,10 +835,9 @@ public class Level2 : MonoBehaviour
 				"CircleStrawberrySplashAriveReturnChocolate",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("CircleChoclateSplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CircleChocolateSplashSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CircleChocolateSplashSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -887,14 +852,13 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
 	private void CircleChoclateSplashAriveReturnStrawberry()
 	{
-		iTween.MoveTo(GameObject.Find("CircleChoclateSplashRibbon"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CircleChoclateSplashRibbon"), iTween.Hash(
 			"x",
 			0.67f,
 			"y",
@@ -907,9 +871,8 @@ public class Level2 : MonoBehaviour
 			"CircleChocoSplashBtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CircleChocolateSplashSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CircleChocolateSplashSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -924,13 +887,12 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleStrawberrySplashAriveReturnChocolate()
 	{
-		iTween.MoveTo(GameObject.Find("CircleStrawberrySplashRibbon"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CircleStrawberrySplashRibbon"), iTween.Hash(
 			"x",
 			0.67f,
 			"y",
@@ -943,9 +905,8 @@ public class Level2 : MonoBehaviour
 			"CircleStrawSplashBtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CircleStrawberrySplashSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CircleStrawberrySplashSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -960,7 +921,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleChocoSplashBtnDetectDisactive()
@@ -981,8 +942,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("ButtonDetector3").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("ButtonDetector4").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("ButtonDetector3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
-		{
+		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -997,7 +957,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		GameObject.Find("ButtonDetector4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
 
@@ -1023,8 +983,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CircleStrawberryToping"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CircleStrawberryToping"), iTween.Hash(
 				"x",
 				2.27f,
 				"y",
@@ -1037,10 +996,9 @@ public class Level2 : MonoBehaviour
 				"CircleChoclateTopingAriveReturnStrawberry",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("CircleStrawberryToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CircleStrawberryTopingSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CircleStrawberryTopingSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -1055,12 +1013,11 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CircleChocolateToping"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CircleChocolateToping"), iTween.Hash(
 				"x",
 				2.27f,
 				"y",
@@ -1073,10 +1030,9 @@ public class Level2 : MonoBehaviour
 				"CircleStrawberryTopingAriveReturnChocolate",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("CircleChocolateToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CircleChocolateTopingSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CircleChocolateTopingSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -1091,14 +1047,13 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
 	private void CircleChoclateTopingAriveReturnStrawberry()
 	{
-		iTween.MoveTo(GameObject.Find("CircleChocolateToping"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CircleChocolateToping"), iTween.Hash(
 			"x",
 			2.22f,
 			"y",
@@ -1111,9 +1066,8 @@ public class Level2 : MonoBehaviour
 			"CircleChocoTopingBtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CircleChocolateTopingSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CircleChocolateTopingSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -1128,13 +1082,12 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleStrawberryTopingAriveReturnChocolate()
 	{
-		iTween.MoveTo(GameObject.Find("CircleStrawberryToping"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CircleStrawberryToping"), iTween.Hash(
 			"x",
 			2.22f,
 			"y",
@@ -1147,9 +1100,8 @@ public class Level2 : MonoBehaviour
 			"CircleStrawTopingBtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CircleStrawberryTopingSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CircleStrawberryTopingSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -1164,7 +1116,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleChocoTopingBtnDetectDisactive()
@@ -1208,8 +1160,7 @@ public class Level2 : MonoBehaviour
 				if (GameObject.Find("CircleStrawberryTopingSample").transform.localScale.x >= 1f)
 				{
 					print("cake1 if");
-					iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[12]
-					{
+					iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(
 						"x",
 						4.15f,
 						"y",
@@ -1222,7 +1173,7 @@ public class Level2 : MonoBehaviour
 						"RobotBack",
 						"oncompletetarget",
 						gameObject
-					}));
+					));
 					GameObject.Find("GiftCount1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 					// The counter is reset before the second tray arrives, so stray presses on the
 					// first tray's arrows start again from station 1.
@@ -1234,8 +1185,7 @@ public class Level2 : MonoBehaviour
 			}
 		}
 		print("Cake1 in else ");
-		iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 			"x",
 			3.99f,
 			"y",
@@ -1248,9 +1198,8 @@ public class Level2 : MonoBehaviour
 			"InBsiktComplete",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CakeTray"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CakeTray"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -1265,7 +1214,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		// The two approval covers are switched in opposite directions. InBsiktComplete swaps them
 		// back once the discard animation ends.
 		GameObject.Find("AprovalCover2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
@@ -1279,8 +1228,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void RobotBack()
 	{
-		iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(
 			"x",
 			2.71f,
 			"y",
@@ -1293,9 +1241,8 @@ public class Level2 : MonoBehaviour
 			"Cake2TrayArived1",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CakeTray"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CakeTray"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -1310,9 +1257,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CircleChocolateDoShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CircleChocolateDoShapeSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -1327,9 +1273,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CircleChocolateSplashSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CircleChocolateSplashSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -1344,9 +1289,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CircleChocolateTopingSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CircleChocolateTopingSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -1361,7 +1305,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		GameObject.Find("SampleCake2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 		GameObject.Find("SampleCake1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
@@ -1374,8 +1318,7 @@ public class Level2 : MonoBehaviour
 	{
 		GameObject.Find("AprovalCover2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("AprovalCover1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-		iTween.ScaleTo(GameObject.Find("CakeTray"), iTween.Hash(new object[14]
-		{
+		iTween.ScaleTo(GameObject.Find("CakeTray"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -1390,7 +1333,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		Application.LoadLevel(Application.loadedLevelName);
 	}
 
@@ -1407,8 +1350,7 @@ public class Level2 : MonoBehaviour
 			_Steps++;
 			if (_Steps == 1)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 					"x",
 					-2.57f,
 					"y",
@@ -1421,12 +1363,11 @@ public class Level2 : MonoBehaviour
 					"CircleShapeBtnActive",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 			}
 			if (_Steps == 2)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 					"x",
 					-1.06f,
 					"y",
@@ -1439,13 +1380,12 @@ public class Level2 : MonoBehaviour
 					"CreamShapeBtnActiveC2",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				ShapeMachineAndBtnDisactiveC2();
 			}
 			if (_Steps == 3)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 					"x",
 					0.68f,
 					"y",
@@ -1458,13 +1398,12 @@ public class Level2 : MonoBehaviour
 					"SplashMachineBtnActiveC2",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				DoMachineAndBtnDisactiveC2();
 			}
 			if (_Steps == 4)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 					"x",
 					2.11f,
 					"y",
@@ -1477,13 +1416,12 @@ public class Level2 : MonoBehaviour
 					"TopingMachineBtnActiveC2",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				SplashMachineAndBtnDisactiveC2();
 			}
 			if (_Steps == 5)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 					"x",
 					4.28f,
 					"y",
@@ -1496,7 +1434,7 @@ public class Level2 : MonoBehaviour
 					"RobotHandleC1",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				TopingMachineAndBtnDisactiveC2();
 				C2RightBtnDisactive();
 			}
@@ -1509,8 +1447,7 @@ public class Level2 : MonoBehaviour
 		_Steps--;
 		if (_Steps == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 				"x",
 				-2.57f,
 				"y",
@@ -1523,13 +1460,12 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			DoMachineAndBtnDisactiveC2();
 		}
 		if (_Steps == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 				"x",
 				-1.06f,
 				"y",
@@ -1542,13 +1478,12 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			SplashMachineAndBtnDisactiveC2();
 		}
 		if (_Steps == 3)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 				"x",
 				0.68f,
 				"y",
@@ -1561,13 +1496,12 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			TopingMachineAndBtnDisactiveC2();
 		}
 		if (_Steps == 4)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 				"x",
 				2.11f,
 				"y",
@@ -1580,13 +1514,12 @@ public class Level2 : MonoBehaviour
 				"TopingMachineBtnActiveC2",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			SplashMachineAndBtnDisactiveC2();
 		}
 		if (_Steps == 5)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray"), iTween.Hash(
 				"x",
 				4.28f,
 				"y",
@@ -1599,7 +1532,7 @@ public class Level2 : MonoBehaviour
 				"RobotHandleC1",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			TopingMachineAndBtnDisactiveC2();
 		}
 	}
@@ -1616,8 +1549,7 @@ public class Level2 : MonoBehaviour
 			GameObject.Find("ButtonDetectorC4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			GameObject.Find("ButtonDetectorC3").GetComponent<tk2dButton>().enabled = true;
 			GameObject.Find("ButtonDetectorC4").GetComponent<tk2dButton>().enabled = true;
-			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(
 				"x",
 				1f,
 				"y",
@@ -1632,7 +1564,7 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
@@ -1640,8 +1572,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CubeStrawberryDo"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CubeStrawberryDo"), iTween.Hash(
 				"x",
 				-1.06f,
 				"y",
@@ -1654,10 +1585,9 @@ public class Level2 : MonoBehaviour
 				"CircleChoclateAriveReturnStrawberryC2",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("CubeStrawberryDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeStrawberryDoShapeSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CubeStrawberryDoShapeSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -1672,12 +1602,11 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CubeChoclateDo"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CubeChoclateDo"), iTween.Hash(
 				"x",
 				-1.06f,
 				"y",
@@ -1690,10 +1619,9 @@ public class Level2 : MonoBehaviour
 				"CircleStrawberryAriveReturnChocolateC2",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("CubeChoclateDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeChocolateDoShapeSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CubeChocolateDoShapeSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -1708,14 +1636,13 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
 	private void CircleChoclateAriveReturnStrawberryC2()
 	{
-		iTween.MoveTo(GameObject.Find("CubeChoclateDo"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CubeChoclateDo"), iTween.Hash(
 			"x",
 			-1.03f,
 			"y",
@@ -1728,9 +1655,8 @@ public class Level2 : MonoBehaviour
 			"CircleChocoDoBtnDetectDisactiveC2",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CubeChocolateDoShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CubeChocolateDoShapeSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -1745,13 +1671,12 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleStrawberryAriveReturnChocolateC2()
 	{
-		iTween.MoveTo(GameObject.Find("CubeStrawberryDo"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CubeStrawberryDo"), iTween.Hash(
 			"x",
 			-1.03f,
 			"y",
@@ -1764,9 +1689,8 @@ public class Level2 : MonoBehaviour
 			"CircleStrawDoBtnDetectDisactiveC2",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CubeStrawberryDoShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CubeStrawberryDoShapeSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -1781,7 +1705,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleChocoDoBtnDetectDisactiveC2()
@@ -1804,8 +1728,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("ButtonDetector2").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("CubeShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[14]
-		{
+		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -1820,7 +1743,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		GameObject.Find("CircleShape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
@@ -1840,8 +1763,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CubeStrawberrySplashRibbon"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CubeStrawberrySplashRibbon"), iTween.Hash(
 				"x",
 				0.67f,
 				"y",
@@ -1854,10 +1776,9 @@ public class Level2 : MonoBehaviour
 				"CircleChoclateSplashAriveReturnStrawberryC2",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("CubeStrawberrySplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeStrawberrySplashSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CubeStrawberrySplashSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -1872,12 +1793,11 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CubeChoclateSplashRibbon"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CubeChoclateSplashRibbon"), iTween.Hash(
 				"x",
 				0.64f,
 				"y",
@@ -1890,10 +1810,9 @@ public class Level2 : MonoBehaviour
 				"CircleStrawberrySplashAriveReturnChocolateC2",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("CubeChoclateSplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeChocolateSplashSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CubeChocolateSplashSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -1908,14 +1827,13 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
 	private void CircleChoclateSplashAriveReturnStrawberryC2()
 	{
-		iTween.MoveTo(GameObject.Find("CubeChoclateSplashRibbon"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CubeChoclateSplashRibbon"), iTween.Hash(
 			"x",
 			0.67f,
 			"y",
@@ -1928,9 +1846,8 @@ public class Level2 : MonoBehaviour
 			"CircleChocoSplashBtnDetectDisactiveC2",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CubeChocolateSplashSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CubeChocolateSplashSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -1945,13 +1862,12 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleStrawberrySplashAriveReturnChocolateC2()
 	{
-		iTween.MoveTo(GameObject.Find("CubeStrawberrySplashRibbon"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CubeStrawberrySplashRibbon"), iTween.Hash(
 			"x",
 			0.67f,
 			"y",
@@ -1964,9 +1880,8 @@ public class Level2 : MonoBehaviour
 			"CircleStrawSplashBtnDetectDisactiveC2",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CubeStrawberrySplashSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CubeStrawberrySplashSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -1981,7 +1896,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleChocoSplashBtnDetectDisactiveC2()
@@ -1999,8 +1914,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("ButtonDetectorC3").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("ButtonDetectorC4").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("ButtonDetectorC3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
-		{
+		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -2015,7 +1929,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		GameObject.Find("ButtonDetectorC4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
 
@@ -2034,8 +1948,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CubeStrawberryToping"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CubeStrawberryToping"), iTween.Hash(
 				"x",
 				2.27f,
 				"y",
@@ -2048,10 +1961,9 @@ public class Level2 : MonoBehaviour
 				"CircleChoclateTopingAriveReturnStrawberryC2",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("CubeStrawberryToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeStrawberryTopingSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CubeStrawberryTopingSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -2066,12 +1978,11 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CubeChocolateToping"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CubeChocolateToping"), iTween.Hash(
 				"x",
 				2.27f,
 				"y",
@@ -2084,10 +1995,9 @@ public class Level2 : MonoBehaviour
 				"CircleStrawberryTopingAriveReturnChocolateC2",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("CubeChocolateToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("CubeChocolateTopingSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CubeChocolateTopingSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -2102,14 +2012,13 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
 	private void CircleChoclateTopingAriveReturnStrawberryC2()
 	{
-		iTween.MoveTo(GameObject.Find("CubeChocolateToping"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CubeChocolateToping"), iTween.Hash(
 			"x",
 			2.22f,
 			"y",
@@ -2122,9 +2031,8 @@ public class Level2 : MonoBehaviour
 			"CircleChocoTopingBtnDetectDisactiveC2",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CubeChocolateTopingSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CubeChocolateTopingSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -2139,13 +2047,12 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleStrawberryTopingAriveReturnChocolateC2()
 	{
-		iTween.MoveTo(GameObject.Find("CubeStrawberryToping"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CubeStrawberryToping"), iTween.Hash(
 			"x",
 			2.22f,
 			"y",
@@ -2158,9 +2065,8 @@ public class Level2 : MonoBehaviour
 			"CircleStrawTopingBtnDetectDisactiveC2",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CubeStrawberryTopingSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CubeStrawberryTopingSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -2175,7 +2081,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleChocoTopingBtnDetectDisactiveC2()
@@ -2211,8 +2117,7 @@ public class Level2 : MonoBehaviour
 	private void Cake2TrayArived1()
 	{
 		print("2nd cake tray ");
-		iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 			"x",
 			-4.45f,
 			"y",
@@ -2225,7 +2130,7 @@ public class Level2 : MonoBehaviour
 			"Cake2TrayArived",
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		GameObject.Find("random" + UnityEngine.Random.Range(1, 15)).GetComponent<AudioSource>().Play();
 		GameObject.Find("PakingCake1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("PakingCake2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
@@ -2233,8 +2138,7 @@ public class Level2 : MonoBehaviour
 
 	private void Cake2TrayArived()
 	{
-		iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 			"x",
 			-3.92f,
 			"y",
@@ -2247,7 +2151,7 @@ public class Level2 : MonoBehaviour
 			"Cake2RightBtnActive",
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void Cake2RightBtnActive()
@@ -2274,8 +2178,7 @@ public class Level2 : MonoBehaviour
 			_CakeSteps++;
 			if (_CakeSteps == 1)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 					"x",
 					-2.57f,
 					"y",
@@ -2288,13 +2191,12 @@ public class Level2 : MonoBehaviour
 					"Cake2ShapeBtnActive",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				Cake2RightBtnDisactive();
 			}
 			if (_CakeSteps == 2)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 					"x",
 					-1.06f,
 					"y",
@@ -2307,13 +2209,12 @@ public class Level2 : MonoBehaviour
 					"Cake2CreamShapeBtnActive",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				Cake2ShapeMachineAndBtnDisactive();
 			}
 			if (_CakeSteps == 3)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 					"x",
 					0.68f,
 					"y",
@@ -2326,13 +2227,12 @@ public class Level2 : MonoBehaviour
 					"Cake2SplashMachineBtnActive",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				Cake2DoMachineAndBtnDisactive();
 			}
 			if (_CakeSteps == 4)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 					"x",
 					2.11f,
 					"y",
@@ -2345,13 +2245,12 @@ public class Level2 : MonoBehaviour
 					"Cake2TopingMachineBtnActive",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				Cake2SplashMachineAndBtnDisactive();
 			}
 			if (_CakeSteps == 5)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 					"x",
 					4.28f,
 					"y",
@@ -2364,7 +2263,7 @@ public class Level2 : MonoBehaviour
 					"Cake2RobotHandle",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				Cake2TopingMachineAndBtnDisactive();
 				Cake2RightBtnDisactive();
 			}
@@ -2377,8 +2276,7 @@ public class Level2 : MonoBehaviour
 		_CakeSteps--;
 		if (_CakeSteps == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 				"x",
 				-2.57f,
 				"y",
@@ -2391,13 +2289,12 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			Cake2DoMachineAndBtnDisactive();
 		}
 		if (_CakeSteps == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 				"x",
 				-1.06f,
 				"y",
@@ -2410,13 +2307,12 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			Cake2SplashMachineAndBtnDisactive();
 		}
 		if (_CakeSteps == 3)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 				"x",
 				0.68f,
 				"y",
@@ -2429,13 +2325,12 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			Cake2TopingMachineAndBtnDisactive();
 		}
 		if (_CakeSteps == 4)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 				"x",
 				2.11f,
 				"y",
@@ -2448,13 +2343,12 @@ public class Level2 : MonoBehaviour
 				"Cake2TopingMachineBtnActive",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			Cake2SplashMachineAndBtnDisactive();
 		}
 		if (_CakeSteps == 5)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 				"x",
 				4.28f,
 				"y",
@@ -2467,7 +2361,7 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			Cake2TopingMachineAndBtnDisactive();
 		}
 	}
@@ -2482,8 +2376,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 		GameObject.Find("C2ButtonDetector1").GetComponent<tk2dButton>().enabled = true;
 		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dButton>().enabled = true;
-		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[14]
-		{
+		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -2498,7 +2391,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	/// <summary>
@@ -2510,8 +2403,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("Cube2Shape"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("Cube2Shape"), iTween.Hash(
 				"x",
 				-2.57f,
 				"y",
@@ -2524,10 +2416,9 @@ public class Level2 : MonoBehaviour
 				"Cake2AriveReturnCube",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Cube2ShapeSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("Cube2ShapeSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -2542,14 +2433,13 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			Cake2RightBtnActive();
 			S2RightBtnDisactive();
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("Circle2Shape"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("Circle2Shape"), iTween.Hash(
 				"x",
 				-2.57f,
 				"y",
@@ -2562,10 +2452,9 @@ public class Level2 : MonoBehaviour
 				"Cake2CubeAriveReturnCircle",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("Circle2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -2580,7 +2469,7 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			S2RightBtnActive();
 			Cake2RightBtnDisactive();
 			_Square2Steps = _CakeSteps;
@@ -2589,8 +2478,7 @@ public class Level2 : MonoBehaviour
 
 	private void Cake2CubeAriveReturnCircle()
 	{
-		iTween.MoveTo(GameObject.Find("Cube2Shape"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Cube2Shape"), iTween.Hash(
 			"x",
 			-2.59f,
 			"y",
@@ -2603,9 +2491,8 @@ public class Level2 : MonoBehaviour
 			"Cake2CubeBtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Cube2ShapeSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -2620,13 +2507,12 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void Cake2AriveReturnCube()
 	{
-		iTween.MoveTo(GameObject.Find("Circle2Shape"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Circle2Shape"), iTween.Hash(
 			"x",
 			-2.59f,
 			"y",
@@ -2639,9 +2525,8 @@ public class Level2 : MonoBehaviour
 			"Cake2BtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -2656,7 +2541,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void Cake2BtnDetectDisactive()
@@ -2680,8 +2565,7 @@ public class Level2 : MonoBehaviour
 			GameObject.Find("C2ButtonDetector4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			GameObject.Find("C2ButtonDetector3").GetComponent<tk2dButton>().enabled = true;
 			GameObject.Find("C2ButtonDetector4").GetComponent<tk2dButton>().enabled = true;
-			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(
 				"x",
 				1f,
 				"y",
@@ -2696,7 +2580,7 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
@@ -2704,8 +2588,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("Circle2StrawberryDo"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("Circle2StrawberryDo"), iTween.Hash(
 				"x",
 				-1.06f,
 				"y",
@@ -2718,10 +2601,9 @@ public class Level2 : MonoBehaviour
 				"Cake2ChoclateAriveReturnStrawberry",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("Circle2StrawberryDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Circle2StrawberryDoShapeSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("Circle2StrawberryDoShapeSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -2736,12 +2618,11 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("Circle2ChoclateDo"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("Circle2ChoclateDo"), iTween.Hash(
 				"x",
 				-1.06f,
 				"y",
@@ -2754,10 +2635,9 @@ public class Level2 : MonoBehaviour
 				"Cake2StrawberryAriveReturnChocolate",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("Circle2ChoclateDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Circle2ChocolateDoShapeSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("Circle2ChocolateDoShapeSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -2772,14 +2652,13 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
 	private void Cake2ChoclateAriveReturnStrawberry()
 	{
-		iTween.MoveTo(GameObject.Find("Circle2ChoclateDo"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Circle2ChoclateDo"), iTween.Hash(
 			"x",
 			-1.03f,
 			"y",
@@ -2792,9 +2671,8 @@ public class Level2 : MonoBehaviour
 			"Cake2ChocoDoBtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ChocolateDoShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Circle2ChocolateDoShapeSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -2809,13 +2687,12 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void Cake2StrawberryAriveReturnChocolate()
 	{
-		iTween.MoveTo(GameObject.Find("Circle2StrawberryDo"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Circle2StrawberryDo"), iTween.Hash(
 			"x",
 			-1.03f,
 			"y",
@@ -2828,9 +2705,8 @@ public class Level2 : MonoBehaviour
 			"Cake2StrawDoBtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Circle2StrawberryDoShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Circle2StrawberryDoShapeSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -2845,7 +2721,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void Cake2ChocoDoBtnDetectDisactive()
@@ -2867,8 +2743,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("Circle2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("C2ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[14]
-		{
+		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -2883,7 +2758,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
@@ -2903,8 +2778,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("Circle2StrawberrySplashRibbon"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("Circle2StrawberrySplashRibbon"), iTween.Hash(
 				"x",
 				0.67f,
 				"y",
@@ -2917,10 +2791,9 @@ public class Level2 : MonoBehaviour
 				"Cake2ChoclateSplashAriveReturnStrawberry",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("Circle2StrawberrySplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Circle2StrawberrySplashSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("Circle2StrawberrySplashSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -2935,12 +2808,11 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("Circle2ChoclateSplashRibbon"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("Circle2ChoclateSplashRibbon"), iTween.Hash(
 				"x",
 				0.64f,
 				"y",
@@ -2953,10 +2825,9 @@ public class Level2 : MonoBehaviour
 				"Cake2StrawberrySplashAriveReturnChocolate",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("Circle2ChoclateSplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Circle2ChocolateSplashSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("Circle2ChocolateSplashSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -2971,14 +2842,13 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
 	private void Cake2ChoclateSplashAriveReturnStrawberry()
 	{
-		iTween.MoveTo(GameObject.Find("Circle2ChoclateSplashRibbon"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Circle2ChoclateSplashRibbon"), iTween.Hash(
 			"x",
 			0.67f,
 			"y",
@@ -2991,9 +2861,8 @@ public class Level2 : MonoBehaviour
 			"Cake2ChocoSplashBtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ChocolateSplashSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Circle2ChocolateSplashSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -3008,13 +2877,12 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void Cake2StrawberrySplashAriveReturnChocolate()
 	{
-		iTween.MoveTo(GameObject.Find("Circle2StrawberrySplashRibbon"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Circle2StrawberrySplashRibbon"), iTween.Hash(
 			"x",
 			0.67f,
 			"y",
@@ -3027,9 +2895,8 @@ public class Level2 : MonoBehaviour
 			"Cake2StrawSplashBtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Circle2StrawberrySplashSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Circle2StrawberrySplashSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -3044,7 +2911,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void Cake2ChocoSplashBtnDetectDisactive()
@@ -3062,8 +2929,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("C2ButtonDetector3").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("C2ButtonDetector4").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("C2ButtonDetector3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
-		{
+		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3078,7 +2944,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		GameObject.Find("C2ButtonDetector4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
 
@@ -3097,8 +2963,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("Circle2StrawberryToping"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("Circle2StrawberryToping"), iTween.Hash(
 				"x",
 				2.27f,
 				"y",
@@ -3111,10 +2976,9 @@ public class Level2 : MonoBehaviour
 				"Cake2ChoclateTopingAriveReturnStrawberry",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("Circle2StrawberryToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Circle2StrawberryTopingSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("Circle2StrawberryTopingSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -3129,12 +2993,11 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("Circle2ChocolateToping"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("Circle2ChocolateToping"), iTween.Hash(
 				"x",
 				2.27f,
 				"y",
@@ -3147,10 +3010,9 @@ public class Level2 : MonoBehaviour
 				"Cake2StrawberryTopingAriveReturnChocolate",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("Circle2ChocolateToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Circle2ChocolateTopingSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("Circle2ChocolateTopingSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -3165,14 +3027,13 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
 	private void Cake2ChoclateTopingAriveReturnStrawberry()
 	{
-		iTween.MoveTo(GameObject.Find("Circle2ChocolateToping"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Circle2ChocolateToping"), iTween.Hash(
 			"x",
 			2.22f,
 			"y",
@@ -3185,9 +3046,8 @@ public class Level2 : MonoBehaviour
 			"Cake2ChocoTopingBtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ChocolateTopingSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Circle2ChocolateTopingSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -3202,13 +3062,12 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void Cake2StrawberryTopingAriveReturnChocolate()
 	{
-		iTween.MoveTo(GameObject.Find("Circle2StrawberryToping"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Circle2StrawberryToping"), iTween.Hash(
 			"x",
 			2.22f,
 			"y",
@@ -3221,9 +3080,8 @@ public class Level2 : MonoBehaviour
 			"Cake2StrawTopingBtnDetectDisactive",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Circle2StrawberryTopingSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Circle2StrawberryTopingSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -3238,7 +3096,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void Cake2ChocoTopingBtnDetectDisactive()
@@ -3286,8 +3144,7 @@ public class Level2 : MonoBehaviour
 					{
 						print("cake2 if");
 						GameObject.Find("GiftCount2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-						iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[12]
-						{
+						iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(
 							"x",
 							4.15f,
 							"y",
@@ -3300,7 +3157,7 @@ public class Level2 : MonoBehaviour
 							"Cake2RobotBack",
 							"oncompletetarget",
 							gameObject
-						}));
+						));
 						// Clearing the flag before returning makes the next call on this tray
 						// judge the third order.
 						_isScndCakeCmplt = false;
@@ -3309,8 +3166,7 @@ public class Level2 : MonoBehaviour
 				}
 			}
 			print("Cake2 else ");
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 				"x",
 				3.99f,
 				"y",
@@ -3323,9 +3179,8 @@ public class Level2 : MonoBehaviour
 				"Cake2InBsiktComplete",
 				"oncompletetarget",
 				gameObject
-			}));
-			iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[14]
-			{
+			));
+			iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -3340,7 +3195,7 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("AprovalCover2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			GameObject.Find("AprovalCover1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		}
@@ -3354,8 +3209,7 @@ public class Level2 : MonoBehaviour
 					{
 						print("cake3 if");
 						GameObject.Find("GiftCount3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-						iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[12]
-						{
+						iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(
 							"x",
 							4.15f,
 							"y",
@@ -3368,7 +3222,7 @@ public class Level2 : MonoBehaviour
 							"Cake3RobotBack",
 							"oncompletetarget",
 							gameObject
-						}));
+						));
 						// An accepted third cake leads through Cake3RobotBack to next(), which
 						// loads LastScene.
 						return;
@@ -3376,8 +3230,7 @@ public class Level2 : MonoBehaviour
 				}
 			}
 			print("Cake3 else ");
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 				"x",
 				3.99f,
 				"y",
@@ -3390,9 +3243,8 @@ public class Level2 : MonoBehaviour
 				"Cake2InBsiktComplete",
 				"oncompletetarget",
 				gameObject
-			}));
-			iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[14]
-			{
+			));
+			iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -3407,7 +3259,7 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("AprovalCover2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			GameObject.Find("AprovalCover1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		}
@@ -3419,8 +3271,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void Cake2RobotBack()
 	{
-		iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(
 			"x",
 			2.71f,
 			"y",
@@ -3433,9 +3284,8 @@ public class Level2 : MonoBehaviour
 			"Cake2Restart",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3450,7 +3300,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		GameObject.Find("SampleCake3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 		GameObject.Find("SampleCake2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
@@ -3460,8 +3310,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void Cake3RobotBack()
 	{
-		iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash(
 			"x",
 			2.71f,
 			"y",
@@ -3474,9 +3323,8 @@ public class Level2 : MonoBehaviour
 			"next",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3491,7 +3339,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		GameObject.Find("SampleCake3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 		GameObject.Find("SampleCake2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
@@ -3513,8 +3361,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void Cake2Restart()
 	{
-		iTween.ScaleTo(GameObject.Find("Circle2StrawberryDoShapeSample"), iTween.Hash(new object[14]
-		{
+		iTween.ScaleTo(GameObject.Find("Circle2StrawberryDoShapeSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3529,9 +3376,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Circle2StrawberrySplashSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Circle2StrawberrySplashSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3546,9 +3392,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Circle2StrawberryTopingSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Circle2StrawberryTopingSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3563,9 +3408,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Circle2ShapeSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3580,9 +3424,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ChocolateDoShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Circle2ChocolateDoShapeSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3597,9 +3440,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ChocolateSplashSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Circle2ChocolateSplashSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3614,9 +3456,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Circle2ChocolateTopingSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Circle2ChocolateTopingSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3631,9 +3472,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3648,9 +3488,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3665,9 +3504,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Cube2StrawberryTopingSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Cube2StrawberryTopingSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3682,9 +3520,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Cube2ShapeSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3699,9 +3536,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ChocolateDoShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Cube2ChocolateDoShapeSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3716,9 +3552,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ChocolateSplashSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Cube2ChocolateSplashSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3733,9 +3568,8 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ChocolateTopingSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Cube2ChocolateTopingSample"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -3750,12 +3584,11 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		// The position is set directly, with no tween, so the tray jumps off-screen before it
 		// scales back up.
 		GameObject.Find("CakeTray2").transform.localPosition = new Vector2(-4.55f, 1.18f);
-		iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[14]
-		{
+		iTween.ScaleTo(GameObject.Find("CakeTray2"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -3770,7 +3603,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		// Invoke delays the re-entry by one second. The step counters below are reset at once,
 		// before the new tray arrives.
 		Invoke("Cake2TrayArived1", 1f);
@@ -3790,8 +3623,7 @@ public class Level2 : MonoBehaviour
 			_Square2Steps++;
 			if (_Square2Steps == 1)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 					"x",
 					-2.57f,
 					"y",
@@ -3804,12 +3636,11 @@ public class Level2 : MonoBehaviour
 					string.Empty,
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 			}
 			if (_Square2Steps == 2)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 					"x",
 					-1.06f,
 					"y",
@@ -3822,13 +3653,12 @@ public class Level2 : MonoBehaviour
 					"CreamShapeBtnActiveS2",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				ShapeMachineAndBtnDisactiveS2();
 			}
 			if (_Square2Steps == 3)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 					"x",
 					0.68f,
 					"y",
@@ -3841,13 +3671,12 @@ public class Level2 : MonoBehaviour
 					"SplashMachineBtnActiveS2",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				DoMachineAndBtnDisactiveS2();
 			}
 			if (_Square2Steps == 4)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 					"x",
 					2.11f,
 					"y",
@@ -3860,15 +3689,14 @@ public class Level2 : MonoBehaviour
 					"TopingMachineBtnActiveS2",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				SplashMachineAndBtnDisactiveS2();
 			}
 			// Station 5 on this path hands off to Cake2RobotHandle, the same judge as the circle
 			// path.
 			if (_Square2Steps == 5)
 			{
-				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-				{
+				iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 					"x",
 					4.28f,
 					"y",
@@ -3881,7 +3709,7 @@ public class Level2 : MonoBehaviour
 					"Cake2RobotHandle",
 					"oncompletetarget",
 					gameObject
-				}));
+				));
 				TopingMachineAndBtnDisactiveS2();
 				S2RightBtnDisactive();
 			}
@@ -3893,8 +3721,7 @@ public class Level2 : MonoBehaviour
 		_Square2Steps--;
 		if (_Square2Steps == 1)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 				"x",
 				-2.57f,
 				"y",
@@ -3907,13 +3734,12 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			DoMachineAndBtnDisactiveS2();
 		}
 		if (_Square2Steps == 2)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 				"x",
 				-1.06f,
 				"y",
@@ -3926,13 +3752,12 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			SplashMachineAndBtnDisactiveS2();
 		}
 		if (_Square2Steps == 3)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 				"x",
 				0.68f,
 				"y",
@@ -3945,13 +3770,12 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			TopingMachineAndBtnDisactiveS2();
 		}
 		if (_Square2Steps == 4)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 				"x",
 				2.11f,
 				"y",
@@ -3964,13 +3788,12 @@ public class Level2 : MonoBehaviour
 				"TopingMachineBtnActiveS2",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			SplashMachineAndBtnDisactiveS2();
 		}
 		if (_Square2Steps == 5)
 		{
-			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash(
 				"x",
 				4.28f,
 				"y",
@@ -3983,7 +3806,7 @@ public class Level2 : MonoBehaviour
 				"Cake2RobotHandle",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			TopingMachineAndBtnDisactiveS2();
 		}
 	}
@@ -4000,8 +3823,7 @@ public class Level2 : MonoBehaviour
 			GameObject.Find("ButtonDetectorS4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 			GameObject.Find("ButtonDetectorS3").GetComponent<tk2dButton>().enabled = true;
 			GameObject.Find("ButtonDetectorS4").GetComponent<tk2dButton>().enabled = true;
-			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(
 				"x",
 				1f,
 				"y",
@@ -4016,7 +3838,7 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
@@ -4028,8 +3850,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("Cube2StrawberryDo"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("Cube2StrawberryDo"), iTween.Hash(
 				"x",
 				-1.06f,
 				"y",
@@ -4042,10 +3863,9 @@ public class Level2 : MonoBehaviour
 				"CircleChoclateAriveReturnStrawberryS2",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("Cube2StrawberryDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -4060,12 +3880,11 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("Cube2ChoclateDo"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("Cube2ChoclateDo"), iTween.Hash(
 				"x",
 				-1.06f,
 				"y",
@@ -4078,10 +3897,9 @@ public class Level2 : MonoBehaviour
 				"CircleStrawberryAriveReturnChocolateS2",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("Cube2ChoclateDo").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Cube2ChocolateDoShapeSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("Cube2ChocolateDoShapeSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -4096,14 +3914,13 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
 	private void CircleChoclateAriveReturnStrawberryS2()
 	{
-		iTween.MoveTo(GameObject.Find("Cube2ChoclateDo"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Cube2ChoclateDo"), iTween.Hash(
 			"x",
 			-1.03f,
 			"y",
@@ -4116,9 +3933,8 @@ public class Level2 : MonoBehaviour
 			"CircleChocoDoBtnDetectDisactiveS2",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ChocolateDoShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Cube2ChocolateDoShapeSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -4133,13 +3949,12 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleStrawberryAriveReturnChocolateS2()
 	{
-		iTween.MoveTo(GameObject.Find("Cube2StrawberryDo"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Cube2StrawberryDo"), iTween.Hash(
 			"x",
 			-1.03f,
 			"y",
@@ -4152,9 +3967,8 @@ public class Level2 : MonoBehaviour
 			"CircleStrawDoBtnDetectDisactiveS2",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Cube2StrawberryDoShapeSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -4169,7 +3983,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleChocoDoBtnDetectDisactiveS2()
@@ -4188,8 +4002,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("Cube2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("C2ButtonDetector1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(new object[14]
-		{
+		iTween.ScaleTo(GameObject.Find("ShapeMachineLite"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -4204,7 +4017,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		GameObject.Find("Circle2Shape").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("C2ButtonDetector2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
@@ -4230,8 +4043,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("Cube2StrawberrySplashRibbon"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("Cube2StrawberrySplashRibbon"), iTween.Hash(
 				"x",
 				0.67f,
 				"y",
@@ -4244,10 +4056,9 @@ public class Level2 : MonoBehaviour
 				"CircleChoclateSplashAriveReturnStrawberryS2",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("Cube2StrawberrySplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -4262,12 +4073,11 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("Cube2ChoclateSplashRibbon"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("Cube2ChoclateSplashRibbon"), iTween.Hash(
 				"x",
 				0.64f,
 				"y",
@@ -4280,10 +4090,9 @@ public class Level2 : MonoBehaviour
 				"CircleStrawberrySplashAriveReturnChocolateS2",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("Cube2ChoclateSplashRibbon").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Cube2ChocolateSplashSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("Cube2ChocolateSplashSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -4298,14 +4107,13 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
 	private void CircleChoclateSplashAriveReturnStrawberryS2()
 	{
-		iTween.MoveTo(GameObject.Find("Cube2ChoclateSplashRibbon"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Cube2ChoclateSplashRibbon"), iTween.Hash(
 			"x",
 			0.67f,
 			"y",
@@ -4318,9 +4126,8 @@ public class Level2 : MonoBehaviour
 			"CircleChocoSplashBtnDetectDisactiveS2",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ChocolateSplashSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Cube2ChocolateSplashSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -4335,13 +4142,12 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleStrawberrySplashAriveReturnChocolateS2()
 	{
-		iTween.MoveTo(GameObject.Find("Cube2StrawberrySplashRibbon"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Cube2StrawberrySplashRibbon"), iTween.Hash(
 			"x",
 			0.67f,
 			"y",
@@ -4354,9 +4160,8 @@ public class Level2 : MonoBehaviour
 			"CircleStrawSplashBtnDetectDisactiveS2",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Cube2StrawberrySplashSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -4371,7 +4176,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleChocoSplashBtnDetectDisactiveS2()
@@ -4389,8 +4194,7 @@ public class Level2 : MonoBehaviour
 		GameObject.Find("ButtonDetectorS3").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("ButtonDetectorS4").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("ButtonDetectorS3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(new object[14]
-		{
+		iTween.ScaleTo(GameObject.Find("CreamMachineLite1"), iTween.Hash(
 			"x",
 			0f,
 			"y",
@@ -4405,7 +4209,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		GameObject.Find("ButtonDetectorS4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 	}
 
@@ -4427,8 +4231,7 @@ public class Level2 : MonoBehaviour
 	{
 		if (num == 1)
 		{
-			iTween.MoveTo(GameObject.Find("Cube2StrawberryToping"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("Cube2StrawberryToping"), iTween.Hash(
 				"x",
 				2.27f,
 				"y",
@@ -4441,10 +4244,9 @@ public class Level2 : MonoBehaviour
 				"CircleChoclateTopingAriveReturnStrawberryS2",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("Cube2StrawberryToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Cube2StrawberryTopingSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("Cube2StrawberryTopingSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -4459,12 +4261,11 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 		if (num == 2)
 		{
-			iTween.MoveTo(GameObject.Find("Cube2ChocolateToping"), iTween.Hash(new object[12]
-			{
+			iTween.MoveTo(GameObject.Find("Cube2ChocolateToping"), iTween.Hash(
 				"x",
 				2.27f,
 				"y",
@@ -4477,10 +4278,9 @@ public class Level2 : MonoBehaviour
 				"CircleStrawberryTopingAriveReturnChocolateS2",
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 			GameObject.Find("Cube2ChocolateToping").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
-			iTween.ScaleTo(GameObject.Find("Cube2ChocolateTopingSample"), iTween.Hash(new object[14]
-			{
+			iTween.ScaleTo(GameObject.Find("Cube2ChocolateTopingSample"), iTween.Hash(
 				"x",
 				0f,
 				"y",
@@ -4495,14 +4295,13 @@ public class Level2 : MonoBehaviour
 				string.Empty,
 				"oncompletetarget",
 				gameObject
-			}));
+			));
 		}
 	}
 
 	private void CircleChoclateTopingAriveReturnStrawberryS2()
 	{
-		iTween.MoveTo(GameObject.Find("Cube2ChocolateToping"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Cube2ChocolateToping"), iTween.Hash(
 			"x",
 			2.22f,
 			"y",
@@ -4515,9 +4314,8 @@ public class Level2 : MonoBehaviour
 			"CircleChocoTopingBtnDetectDisactiveS2",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Cube2ChocolateTopingSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Cube2ChocolateTopingSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -4532,13 +4330,12 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleStrawberryTopingAriveReturnChocolateS2()
 	{
-		iTween.MoveTo(GameObject.Find("Cube2StrawberryToping"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("Cube2StrawberryToping"), iTween.Hash(
 			"x",
 			2.22f,
 			"y",
@@ -4551,9 +4348,8 @@ public class Level2 : MonoBehaviour
 			"CircleStrawTopingBtnDetectDisactiveS2",
 			"oncompletetarget",
 			gameObject
-		}));
-		iTween.ScaleTo(GameObject.Find("Cube2StrawberryTopingSample"), iTween.Hash(new object[14]
-		{
+		));
+		iTween.ScaleTo(GameObject.Find("Cube2StrawberryTopingSample"), iTween.Hash(
 			"x",
 			1f,
 			"y",
@@ -4568,7 +4364,7 @@ public class Level2 : MonoBehaviour
 			string.Empty,
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 	}
 
 	private void CircleChocoTopingBtnDetectDisactiveS2()
@@ -4604,8 +4400,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	public void endscene()
 	{
-		iTween.MoveTo(GameObject.Find("next"), iTween.Hash(new object[12]
-		{
+		iTween.MoveTo(GameObject.Find("next"), iTween.Hash(
 			"x",
 			8.91f,
 			"y",
@@ -4618,7 +4413,7 @@ public class Level2 : MonoBehaviour
 			"nexteffect",
 			"oncompletetarget",
 			gameObject
-		}));
+		));
 		for (int i = 1; i <= 2; i++)
 		{
 			GameObject.Find("subpar" + i).GetComponent<ParticleSystem>().Play();
