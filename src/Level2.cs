@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 /// <summary>
@@ -64,7 +63,7 @@ public class Level2 : MonoBehaviour
 		// The int overload of Random.Range excludes its upper bound, so this picks one of
 		// random1..random14. Each of those objects needs an AudioSource, or the GetComponent call
 		// returns null.
-		GameObject.Find("random" + UnityEngine.Random.Range(1, 15)).GetComponent<AudioSource>().Play();
+		GameObject.Find("random" + Random.Range(1, 15)).GetComponent<AudioSource>().Play();
 	}
 
 	/// <summary>
@@ -140,7 +139,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void OnRightBtnPressed(int num)
 	{
-		GameObject.Find("random" + UnityEngine.Random.Range(1, 15)).GetComponent<AudioSource>().Play();
+		GameObject.Find("random" + Random.Range(1, 15)).GetComponent<AudioSource>().Play();
 		// Forward moves. Each one lights the next machine when the tray arrives and turns off the
 		// machine the tray is leaving.
 		if (num == 1)
@@ -1344,7 +1343,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void OnRightBtnPressedC2(int num)
 	{
-		GameObject.Find("random" + UnityEngine.Random.Range(1, 15)).GetComponent<AudioSource>().Play();
+		GameObject.Find("random" + Random.Range(1, 15)).GetComponent<AudioSource>().Play();
 		if (num == 1)
 		{
 			_Steps++;
@@ -2131,7 +2130,7 @@ public class Level2 : MonoBehaviour
 			"oncompletetarget",
 			gameObject
 		));
-		GameObject.Find("random" + UnityEngine.Random.Range(1, 15)).GetComponent<AudioSource>().Play();
+		GameObject.Find("random" + Random.Range(1, 15)).GetComponent<AudioSource>().Play();
 		GameObject.Find("PakingCake1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		GameObject.Find("PakingCake2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
 	}
@@ -2172,7 +2171,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void Cake2OnRightBtnPressed(int num)
 	{
-		GameObject.Find("random" + UnityEngine.Random.Range(1, 15)).GetComponent<AudioSource>().Play();
+		GameObject.Find("random" + Random.Range(1, 15)).GetComponent<AudioSource>().Play();
 		if (num == 1)
 		{
 			_CakeSteps++;
@@ -3617,7 +3616,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void OnRightBtnPressedS2(int num)
 	{
-		GameObject.Find("random" + UnityEngine.Random.Range(1, 15)).GetComponent<AudioSource>().Play();
+		GameObject.Find("random" + Random.Range(1, 15)).GetComponent<AudioSource>().Play();
 		if (num == 1)
 		{
 			_Square2Steps++;
