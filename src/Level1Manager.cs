@@ -477,7 +477,7 @@ public class Level1Manager : MonoBehaviour {
 		// The new tray is a copy of the _NewTray template, renamed so that
 		// GameObject.Find("CakeTray") works. It is placed above the line until StartTray moves it
 		// in.
-		MyGameObject = Instantiate (_NewTray) as GameObject; 
+		MyGameObject = Instantiate (_NewTray); 
 		MyGameObject.name = "CakeTray"; 
 		MyGameObject.SetActive(true);
 		MyGameObject.transform.position = new Vector3(-4.25f,2.19f,0f);

@@ -646,7 +646,7 @@ public class Level2Manager : MonoBehaviour {
 	/// </summary>
 	void ResetTray()
 	{
-		GameObject go = Instantiate(_NewTray) as GameObject;
+		GameObject go = Instantiate(_NewTray);
 
 		go.name ="CakeTray";
 

@@ -1071,7 +1071,7 @@ public class Level5Manager : MonoBehaviour
 	/// </summary>
 	void ResetTray()
 	{
-		GameObject Tray = (GameObject)Instantiate(_NewTray);
+		GameObject Tray = Instantiate(_NewTray);
 		Tray.name = "CakeTray";
 		Tray.SetActive(true);
 		Tray.transform.position = new Vector3(-4.25f, 2.19f, 0);
