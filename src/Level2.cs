@@ -32,7 +32,7 @@ public class Level2 : MonoBehaviour
 	/// True while the second cake is being judged. Cake2RobotHandle clears it after an accepted
 	/// second cake, so its next call judges the third cake against the Cube2 samples instead.
 	/// </summary>
-	private bool _isScndCakeCmplt = true;
+	private bool _isSecondCakePending = true;
 
 	private void Start()
 	{
@@ -3125,7 +3125,7 @@ public class Level2 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Judges CakeTray2. While _isScndCakeCmplt is true it checks the second cake's Circle2
+	/// Judges CakeTray2. While _isSecondCakePending is true it checks the second cake's Circle2
 	/// chocolate samples and its Circle2 shape sample, which the S2 path's shape shrinks, and
 	/// afterwards it checks the third cake's Cube2 chocolate samples. All the samples it checks
 	/// must be at full scale. A failure sends the tray to the discard spot and,
@@ -3133,7 +3133,7 @@ public class Level2 : MonoBehaviour
 	/// </summary>
 	private void Cake2RobotHandle()
 	{
-		if (_isScndCakeCmplt)
+		if (_isSecondCakePending)
 		{
 			if (GameObject.Find("Circle2ChocolateDoShapeSample").transform.localScale.x >= 1f && GameObject.Find("Circle2ShapeSample").transform.localScale.x >= 1f)
 			{
@@ -3159,7 +3159,7 @@ public class Level2 : MonoBehaviour
 						));
 						// Clearing the flag before returning makes the next call on this tray
 						// judge the third order.
-						_isScndCakeCmplt = false;
+						_isSecondCakePending = false;
 						return;
 					}
 				}

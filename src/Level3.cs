@@ -30,7 +30,7 @@ public class Level3 : MonoBehaviour
     /// After that cake succeeds it becomes false, so the next pass judges the third cake against
     /// the Cube2 samples. Only a scene reload sets it back to true.
     /// </summary>
-    private bool _isScndCakeCmplt = true;
+    private bool _isSecondCakePending = true;
     void Start()
     {
         // Starts the first tray's entry. Nothing else starts the chain, so every later step
@@ -839,7 +839,7 @@ public class Level3 : MonoBehaviour
             if (_CakeSteps == 5)
             {
                 // The last forward step hands the tray to Cake2RobotHandle, which judges it as the
-                // second or third cake depending on _isScndCakeCmplt.
+                // second or third cake depending on _isSecondCakePending.
                 iTween.MoveTo(GameObject.Find("CakeTray2"), iTween.Hash("x", 4.28f, "y", -0.53f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "Cake2RobotHandle", "oncompletetarget", this.gameObject));
                 Cake2TopingMachineAndBtnDisactive();
                 Cake2RightBtnDisactive();
@@ -1101,7 +1101,7 @@ public class Level3 : MonoBehaviour
         GameObject.Find("C2ButtonDetector8").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
     }
     /// <summary>
-    /// Judges the tray at the robot station. While _isScndCakeCmplt is true it needs the Circle2
+    /// Judges the tray at the robot station. While _isSecondCakePending is true it needs the Circle2
     /// chocolate cream, splash and topping samples and the Circle2 shape sample all at scale 1 or
     /// more. Otherwise it checks the
     /// Cube2 chocolate set as the third cake. Every failure sends the tray to the bin through
@@ -1109,7 +1109,7 @@ public class Level3 : MonoBehaviour
     /// </summary>
     void Cake2RobotHandle()
     {
-        if (_isScndCakeCmplt)
+        if (_isSecondCakePending)
         {
             if (GameObject.Find("Circle2ChocolateDoShapeSample").transform.localScale.x >= 1 && GameObject.Find("Circle2ShapeSample").transform.localScale.x >= 1)
             {
@@ -1122,7 +1122,7 @@ public class Level3 : MonoBehaviour
                         iTween.MoveTo(GameObject.Find("Robot"), iTween.Hash("x", 4.15f, "y", 0.87f, "time", 3f, "easetype", iTween.EaseType.linear, "oncomplete", "Cake2RobotBack", "oncompletetarget", this.gameObject));
                         // Switches judging to the third cake. This flag is the only thing that
                         // tells the second and third cakes apart.
-                        _isScndCakeCmplt = false;
+                        _isSecondCakePending = false;
                     }
                     else
                     {
@@ -1219,7 +1219,7 @@ public class Level3 : MonoBehaviour
     }
     /// <summary>
     /// Bin handler for the second tray. Unlike InBsiktComplete it does not reload the scene, so
-    /// earlier gift counters and _isScndCakeCmplt are kept.
+    /// earlier gift counters and _isSecondCakePending are kept.
     /// </summary>
     void Cake2InBsiktComplete()
     {
