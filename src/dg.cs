@@ -16,7 +16,7 @@ public class dg : MonoBehaviour
 	public Vector3 myPos;
 	public int Sortorder;
 
-	int flag1 = 0;
+	int posTaken = 0;
 	int flag2 = 0;
 	int flagb = 0;
 	
@@ -55,13 +55,13 @@ public class dg : MonoBehaviour
 		gameObject.GetComponent <tk2dSprite>().SortingOrder = 50;
 		iTween.Pause (gameObject);
 		// Pos records the position at the first drag frame; any later movement resets both flags.
-		if (flag1 == 0) {
+		if (posTaken == 0) {
 			Pos = transform.position;
-			flag1 = 1;
+			posTaken = 1;
 		}
 	
 		if (Pos != transform.position) {
-			flag1 = 0;
+			posTaken = 0;
 			flag2 = 0;
 		}
 
